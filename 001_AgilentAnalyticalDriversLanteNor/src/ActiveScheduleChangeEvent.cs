@@ -1,0 +1,25 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+namespace Agilent.Analytical.Drivers.LanteNor
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [MessageContractAttribute(IsWrapped=false)]
+    [DebuggerStepThroughAttribute()]
+    public class ActiveScheduleChangeEvent
+    {
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.instruments.example/schemas/Analytical/Instrument/LanteNor/v1", Order=0)]
+        public ActiveScheduleChangeEventArgs ActiveScheduleChangeEventNotification;
+        
+        public ActiveScheduleChangeEvent()
+        {
+        }
+        
+        public ActiveScheduleChangeEvent(ActiveScheduleChangeEventArgs ActiveScheduleChangeEventNotification)
+        {
+            this.ActiveScheduleChangeEventNotification = ActiveScheduleChangeEventNotification;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Agilent.Analytical.Drivers.LanteNor
+{
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.instruments.example/schemas/Analytical/Instrument/LanteNor/v1")]
+    [DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class BarcodeMismatchEventArgs : EventArgs
+    {
+        
+        private byte vialIDField;
+        
+        private BarcodeReadPhase phaseField;
+        
+        private BarcodeSymbology symbologyField;
+        
+        private string expectedBarcodeField;
+        
+        private string actualBarcodeField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public byte VialID
+        {
+            get
+            {
+                return this.vialIDField;
+            }
+            set
+            {
+                this.vialIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public BarcodeReadPhase Phase
+        {
+            get
+            {
+                return this.phaseField;
+            }
+            set
+            {
+                this.phaseField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public BarcodeSymbology Symbology
+        {
+            get
+            {
+                return this.symbologyField;
+            }
+            set
+            {
+                this.symbologyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ExpectedBarcode
+        {
+            get
+            {
+                return this.expectedBarcodeField;
+            }
+            set
+            {
+                this.expectedBarcodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ActualBarcode
+        {
+            get
+            {
+                return this.actualBarcodeField;
+            }
+            set
+            {
+                this.actualBarcodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+
+namespace Agilent.Analytical.Drivers.LanteNor
+{
+    using System.Diagnostics;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.instruments.example/schemas/Analytical/Instrument/LanteNor/v1")]
+    [DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EndTestEventArgs : EventArgs
+    {
+        
+        private string testTypeField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TestType
+        {
+            get
+            {
+                return this.testTypeField;
+            }
+            set
+            {
+                this.testTypeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.IO.Ports;
+
+namespace Agilent.Analytical.FirmwareUpdate
+{
+    /// <summary>
+    /// Has no members beyond an empty constructor.
+    /// </summary>
+    public class Connection
+    {
+        public Connection()
+        {
+        }
+    }
+}

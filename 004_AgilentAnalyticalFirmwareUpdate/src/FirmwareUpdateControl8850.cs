@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using AgSM7890FirmwareRelease;
+
+namespace Agilent.Analytical.FirmwareUpdate
+{
+    /// <summary>
+    /// Uses the AQM control unchanged except for its release object.
+    /// </summary>
+    public class FirmwareUpdateControl8850 : FirmwareUpdateControlAQM
+    {
+        public FirmwareUpdateControl8850() { }
+
+        protected override FirmwareRelease CreateRelease()
+        {
+            return new FirmwareRelease8850(InstrumentAddress);
+        }
+    }
+}

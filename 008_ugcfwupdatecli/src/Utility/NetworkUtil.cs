@@ -1,0 +1,37 @@
+using System.Net.NetworkInformation;
+
+namespace ugc_fwupdate_cli.Utility
+{
+    public class NetworkUtil
+    {
+        /// <summary>
+        /// True only for a Success reply. PingException yields false, and other exception types are
+        /// not caught here.
+        /// </summary>
+        public static bool PingHost(string nameOrAddress)
+        {
+            bool pingable = false;
+            Ping pinger = null;
+
+            try
+            {
+                pinger = new Ping();
+                PingReply reply = pinger.Send(nameOrAddress);
+                pingable = reply.Status == IPStatus.Success;
+            }
+            catch (PingException)
+            {
+                // Discard PingExceptions and return false;
+            }
+            finally
+            {
+                if (pinger != null)
+                {
+                    pinger.Dispose();
+                }
+            }
+
+            return pingable;
+        }
+    }
+}
