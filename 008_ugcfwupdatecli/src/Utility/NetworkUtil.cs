@@ -5,8 +5,8 @@ namespace ugc_fwupdate_cli.Utility
     public class NetworkUtil
     {
         /// <summary>
-        /// True only for a Success reply. PingException yields false, and other exception types are
-        /// not caught here.
+        /// True only for a Success reply. PingException, and SocketException for a name that does not
+        /// resolve, yield false; other exception types are not caught here.
         /// </summary>
         public static bool PingHost(string nameOrAddress)
         {
@@ -22,6 +22,9 @@ namespace ugc_fwupdate_cli.Utility
             catch (PingException)
             {
                 // Discard PingExceptions and return false;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
             }
             finally
             {
