@@ -1,4 +1,5 @@
 namespace Agilent.Analytical.WS7890.Server {
+    using Agilent.Analytical.WS7890.Client;
     using System.Xml.Serialization;
     using System.Web.Services;
     using System.Web.Services.Protocols;

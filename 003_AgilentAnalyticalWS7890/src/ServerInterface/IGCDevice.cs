@@ -1,4 +1,5 @@
 namespace Agilent.Analytical.WS7890.ServerInterface {
+    using Agilent.Analytical.WS7890.Client;
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;

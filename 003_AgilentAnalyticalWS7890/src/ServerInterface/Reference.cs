@@ -1,4 +1,5 @@
 namespace Agilent.Analytical.WS7890.ServerInterface {
+    using Agilent.Analytical.WS7890.Client;
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThresholdCrossedEventInfoArgs))]
