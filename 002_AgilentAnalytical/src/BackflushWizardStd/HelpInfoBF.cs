@@ -27,7 +27,7 @@ namespace Agilent.Analytical.BackflushWizardStd
         /// </summary>
         public static void ShowHelp(string topic, GCType gcType)
         {
-            HelpInfo.ShowChmHelp(topic, baseName, fileExt);
+            GC7890.HelpInfo.ShowChmHelp(topic, baseName, fileExt);
         }
         #endregion
     }
@@ -55,7 +55,7 @@ namespace Agilent.Analytical.BackflushWizardStd
         /// </summary>
         public static void ShowHelp(string topic, GCType gcType)
         {
-            HelpInfo.ShowHtmlHelp(topic, baseName, baseDir);
+            GC7890.HelpInfo.ShowHtmlHelp(topic, baseName, baseDir);
         }
         #endregion
     }

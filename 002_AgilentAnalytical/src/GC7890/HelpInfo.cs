@@ -730,10 +730,8 @@ namespace Agilent.Analytical.GC7890
 
                 
                 // A null parent control is passed, so the help window is not owned by any form.
-                System.Windows.Forms.Help.ShowHelp(null, file,
-                                                   System.Windows.Forms.
-                                                       HelpNavigator.Topic,
-                                                   topic);
+                // With a topic this overload opens the topic page (Mono starts $MONO_HELP_VIEWER).
+                System.Windows.Forms.Help.ShowHelp(null, file, topic);
             }
             else
             {
@@ -823,7 +821,7 @@ namespace Agilent.Analytical.GC7890
 
             // An explicit root is set only when the registry gives no root path, so an installed
             // registry value always wins over the caller's root argument.
-            if(string.IsNullOrEmpty(provider.RootPathRegistryValue))
+            if(string.IsNullOrEmpty(provider.TopLevelRootPath))
             {
                 provider.ExplicitRootPath = root;
             }

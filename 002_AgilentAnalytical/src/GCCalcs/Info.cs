@@ -35,7 +35,7 @@ namespace Agilent.Analytical.GCCalcs
         /// </summary>
         public static void ShowHelp(string topic, GCType gcType)
         {
-            HelpInfo.ShowChmHelp(topic, baseName, fileExt);
+            GC7890.HelpInfo.ShowChmHelp(topic, baseName, fileExt);
         }
         #endregion
     }
@@ -70,7 +70,7 @@ namespace Agilent.Analytical.GCCalcs
         /// </summary>
         public static void ShowHelp(string topic, GCType gcType)
         {
-            HelpInfo.ShowHtmlHelp(topic, baseName, baseDir);
+            GC7890.HelpInfo.ShowHtmlHelp(topic, baseName, baseDir);
         }
         #endregion
     }

@@ -7,6 +7,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
     using System.ComponentModel;
     using System.Xml.Serialization;
     using Agilent.Analytical.UIShared;
+    using Utility = Agilent.Analytical.GC7890.Utility;
     using Agilent.Analytical.WSIMaster.Client;
     using Agilent.Analytical.WS7890.Client;
     using Agilent.Analytical.GC7890.GCModel.Reporting;
@@ -531,6 +532,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
         /// <param name="sigUnits">Units Adapter info to use for values</param>
         public SectionType(string id, WS7890.Client.PeakEvaluationPeakInfo[] peakList, string sigUnits)
         {
+            this.ID = id;
             if (peakList == null)
                 return;
 
@@ -549,6 +551,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
         /// <param name="sigUnits">Units Adapter info to use for values</param>
         public SectionType(string id, bool bEnableBaseline, Agilent.Analytical.WS7890.Client.PeakEvaluationSignalBaselineLimits limits, string sigUnits)
         {
+            this.ID = id;
             if (limits == null)
                 return;
 
@@ -578,6 +581,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
         /// <param name="sigUnits">Units Adapter info to use for values</param>
         public SectionType(string id, bool bAdvancedChecked, Agilent.Analytical.WS7890.Client.PeakEvaluationPeakLimits limits, string sigUnits)
         {
+            this.ID = id;
             if (limits == null || bAdvancedChecked)
                 return;
 
@@ -604,6 +608,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
         /// <param name="sigUnits">Units Adapter info to use for values</param>
         public SectionType(string id, bool bAdvancedChecked, Agilent.Analytical.WS7890.Client.PeakEvaluationPeakInfo[] peakList, string sigUnits)
         {
+            this.ID = id;
             if ((peakList == null) || (bAdvancedChecked == false))
                 return;
 

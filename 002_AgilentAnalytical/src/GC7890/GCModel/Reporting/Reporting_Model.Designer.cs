@@ -134,7 +134,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
             {
                 string ason;
 
-                if (state == WS7890.Client.OnOffState.On)
+                if (state == WS7890.Client.OnOffState.ON_STATE)
                 {
                     ason = u18N.ON; //enabled
                 }
@@ -150,7 +150,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
                     ason = (ason + "    " + sValue);
                 }
 
-                p = new ParameterType(id, units == UIShared.UnitsTypes.OTHER || state != WS7890.Client.OnOffState.On ? null : UIShared.Units.DisplayUnits(units), ason, strCpfGasName);
+                p = new ParameterType(id, units == UIShared.UnitsTypes.OTHER || state != WS7890.Client.OnOffState.ON_STATE ? null : UIShared.Units.DisplayUnits(units), ason, strCpfGasName);
             }
             catch { }
 
@@ -374,8 +374,8 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
                 {
                     if (prm != null)
                     {
-                        prm.Name = tableName + " " + prm.Name;
-                        sb.AppendLine(prm.ToFormattedString());
+                        var named = new ParameterType { Name = tableName + " " + prm.Name, Unit = prm.Unit, Value = prm.Value };
+                        sb.AppendLine(named.ToFormattedString());
                     }
                 }
             }
@@ -453,7 +453,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
                     break;
                 }
 
-                l.Add(new RowType { RowIndex = ++index, Parameter = new [] {
+                l.Add(new RowType { RowIndex = index++, Parameter = new [] {
                         new ParameterType { ID = "RATE", Name = u18N.RATE, Unit = rateUnits.DisplayUnits, Value = rateUnits.FormatDisplay(spec.Rate, false) },
                         new ParameterType { ID = "NEXT", Name = u18N.VALUE, Unit = valueUnits.DisplayUnits, Value = valueUnits.FormatDisplay(spec.Next, false) },
                         new ParameterType { ID = "HOLD", Name = u18N.HOLD_TIME, Unit = UIShared.Units.TimeUnits.DisplayUnits, Value = UIShared.Units.TimeUnits.FormatDisplay(spec.HoldTime, false) } }
