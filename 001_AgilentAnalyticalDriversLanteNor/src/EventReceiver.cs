@@ -40,7 +40,7 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			socket.Connect(epr);
 			System.Net.IPEndPoint epl = (System.Net.IPEndPoint)socket.LocalEndPoint;
 			socket.Close();
-			this.m_serviceUri = new UriBuilder("http", epl.Address.ToString(), (int)Agilent.Analytical.Drivers.LanteNor.EventPort.Port, "Ag7697WSEvent/" + serviceId.ToString()).Uri;
+			this.m_serviceUri = new UriBuilder("http", epl.Address.ToString(), (int)Agilent.Analytical.Drivers.LanteNor.EventPort.Port, "LanteNorEvent/" + serviceId.ToString()).Uri;
 		}
 
 		#region Dispose
@@ -73,7 +73,7 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			// InstanceContextMode.Single: WCF requires that mode for a host built around a
 			// ready-made service object.
 			this.m_host = new ServiceHost(this.m_contract);
-			this.m_serviceEndpoint = this.m_host.AddServiceEndpoint(typeof(Ag7697WSEvent), new Ag7697WSEventBinding(), this.m_serviceUri);
+			this.m_serviceEndpoint = this.m_host.AddServiceEndpoint(typeof(LanteNorEvent), new LanteNorEventBinding(), this.m_serviceUri);
 			this.m_host.Closed += new System.EventHandler(this.m_host_Closed);
 			this.m_host.Closing += new System.EventHandler(this.m_host_Closing);
 			this.m_host.Faulted += new System.EventHandler(this.m_host_Faulted);
@@ -86,46 +86,46 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			// Open is called before the handler events are subscribed. Notifications that arrive
 			// in between are raised with no receiver handler attached, so they are lost.
 			this.m_host.Open();
-			this.m_contract.ActiveScheduleChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ActiveScheduleChangeEventArgs>>(this.OnActiveScheduleChangeEvent);
-			this.m_contract.AsynchronousErrorEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<AsynchronousErrorEventArgs>>(this.OnAsynchronousErrorEvent);
-			this.m_contract.AsynchronousTraceEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<AsynchronousTraceEventArgs>>(this.OnAsynchronousTraceEvent);
-			this.m_contract.BarcodeErrorEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeErrorEventArgs>>(this.OnBarcodeErrorEvent);
-			this.m_contract.BarcodeMismatchEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeMismatchEventArgs>>(this.OnBarcodeMismatchEvent);
-			this.m_contract.BarcodeReadEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeReadEventArgs>>(this.OnBarcodeReadEvent);
-			this.m_contract.ChallengeLicenseEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ChallengeLicenseEventArgs>>(this.OnChallengeLicenseEvent);
-			this.m_contract.ConfigurationChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ConfigurationChangeEventArgs>>(this.OnConfigurationChangeEvent);
-			this.m_contract.DisplayChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<DisplayChangeEventArgs>>(this.OnDisplayChangeEvent);
-			this.m_contract.EndTestEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EndTestEventArgs>>(this.OnEndTestEvent);
-			this.m_contract.IDChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<IDChangeEventArgs>>(this.OnIDChangeEvent);
-			this.m_contract.KeyPressEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<KeyPressEventArgs>>(this.OnKeyPressEvent);
-			this.m_contract.VialLeakTestStatusChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialLeakTestStatusChangeEventArgs>>(this.OnVialLeakTestStatusChangeEvent);
-			this.m_contract.MethodChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<MethodChangeEventArgs>>(this.OnMethodChangeEvent);
-			this.m_contract.MethodNameChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<MethodNameChangeEventArgs>>(this.OnMethodNameChangeEvent);
-			this.m_contract.MoveDataEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<MoveDataEventArgs>>(this.OnMoveDataEvent);
-			this.m_contract.OvenTestEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<OvenTestEventArgs>>(this.OnOvenTestEvent);
-			this.m_contract.PneumaticsTestEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<PneumaticTestResultEventArgs>>(this.OnPneumaticsTestEvent);
-			this.m_contract.RackInsertEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<RackInsertEventArgs>>(this.OnRackInsertEvent);
-			this.m_contract.RackRemoveEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<RackRemoveEventArgs>>(this.OnRackRemoveEvent);
-			this.m_contract.ReleaseLicenseEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ReleaseLicenseEventArgs>>(this.OnReleaseLicenseEvent);
-			this.m_contract.SampleStatusChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<SampleStatusChangeEventArgs>>(this.OnSampleStatusChangeEvent);
-			this.m_contract.SequenceChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceChangeEvent);
-			this.m_contract.SequencePauseEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequencePauseEvent);
-			this.m_contract.SequenceResumeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceResumeEvent);
-			this.m_contract.SequenceStartEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceStartEvent);
-			this.m_contract.SequenceStopEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<SequenceStopEventArgs>>(this.OnSequenceStopEvent);
-			this.m_contract.SetClockDateTimeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<SetClockDateTimeEventArgs>>(this.OnSetClockDateTimeEvent);
-			this.m_contract.StartTestEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<StartTestEventArgs>>(this.OnStartTestEvent);
-			this.m_contract.StatusChangeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<StatusChangeEventArgs>>(this.OnStatusChangeEvent);
-			this.m_contract.TestEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<TestEventArgs>>(this.OnTestEvent);
-			this.m_contract.TestZoneEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ZoneTestResultEventArgs>>(this.OnTestZoneEvent);
-			this.m_contract.TickEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnTickEvent);
-			this.m_contract.VialDelayEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialDelayEventArgs>>(this.OnVialDelayEvent);
-			this.m_contract.VialNotFoundEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialNotFoundEventArgs>>(this.OnVialNotFoundEvent);
-			this.m_contract.VialProcessEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialProcessEventArgs>>(this.OnVialProcessEvent);
-			this.m_contract.VialSkippedEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialSkippedEventArgs>>(this.OnVialSkippedEvent);
-			this.m_contract.VialTransferEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<VialTransferEventArgs>>(this.OnVialTransferEvent);
-			this.m_contract.ParameterIncrementedEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<ParameterIncrementedEventArgs>>(this.OnParameterIncrementedEvent);
-			this.m_contract.SleepWakeEvent += new System.EventHandler<Ag7697WSConnectionEventArgs<SleepWakeEventArgs>>(this.OnSleepWakeEvent);
+			this.m_contract.ActiveScheduleChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<ActiveScheduleChangeEventArgs>>(this.OnActiveScheduleChangeEvent);
+			this.m_contract.AsynchronousErrorEvent += new System.EventHandler<LanteNorConnectionEventArgs<AsynchronousErrorEventArgs>>(this.OnAsynchronousErrorEvent);
+			this.m_contract.AsynchronousTraceEvent += new System.EventHandler<LanteNorConnectionEventArgs<AsynchronousTraceEventArgs>>(this.OnAsynchronousTraceEvent);
+			this.m_contract.BarcodeErrorEvent += new System.EventHandler<LanteNorConnectionEventArgs<BarcodeErrorEventArgs>>(this.OnBarcodeErrorEvent);
+			this.m_contract.BarcodeMismatchEvent += new System.EventHandler<LanteNorConnectionEventArgs<BarcodeMismatchEventArgs>>(this.OnBarcodeMismatchEvent);
+			this.m_contract.BarcodeReadEvent += new System.EventHandler<LanteNorConnectionEventArgs<BarcodeReadEventArgs>>(this.OnBarcodeReadEvent);
+			this.m_contract.ChallengeLicenseEvent += new System.EventHandler<LanteNorConnectionEventArgs<ChallengeLicenseEventArgs>>(this.OnChallengeLicenseEvent);
+			this.m_contract.ConfigurationChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<ConfigurationChangeEventArgs>>(this.OnConfigurationChangeEvent);
+			this.m_contract.DisplayChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<DisplayChangeEventArgs>>(this.OnDisplayChangeEvent);
+			this.m_contract.EndTestEvent += new System.EventHandler<LanteNorConnectionEventArgs<EndTestEventArgs>>(this.OnEndTestEvent);
+			this.m_contract.IDChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<IDChangeEventArgs>>(this.OnIDChangeEvent);
+			this.m_contract.KeyPressEvent += new System.EventHandler<LanteNorConnectionEventArgs<KeyPressEventArgs>>(this.OnKeyPressEvent);
+			this.m_contract.VialLeakTestStatusChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialLeakTestStatusChangeEventArgs>>(this.OnVialLeakTestStatusChangeEvent);
+			this.m_contract.MethodChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<MethodChangeEventArgs>>(this.OnMethodChangeEvent);
+			this.m_contract.MethodNameChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<MethodNameChangeEventArgs>>(this.OnMethodNameChangeEvent);
+			this.m_contract.MoveDataEvent += new System.EventHandler<LanteNorConnectionEventArgs<MoveDataEventArgs>>(this.OnMoveDataEvent);
+			this.m_contract.OvenTestEvent += new System.EventHandler<LanteNorConnectionEventArgs<OvenTestEventArgs>>(this.OnOvenTestEvent);
+			this.m_contract.PneumaticsTestEvent += new System.EventHandler<LanteNorConnectionEventArgs<PneumaticTestResultEventArgs>>(this.OnPneumaticsTestEvent);
+			this.m_contract.RackInsertEvent += new System.EventHandler<LanteNorConnectionEventArgs<RackInsertEventArgs>>(this.OnRackInsertEvent);
+			this.m_contract.RackRemoveEvent += new System.EventHandler<LanteNorConnectionEventArgs<RackRemoveEventArgs>>(this.OnRackRemoveEvent);
+			this.m_contract.ReleaseLicenseEvent += new System.EventHandler<LanteNorConnectionEventArgs<ReleaseLicenseEventArgs>>(this.OnReleaseLicenseEvent);
+			this.m_contract.SampleStatusChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<SampleStatusChangeEventArgs>>(this.OnSampleStatusChangeEvent);
+			this.m_contract.SequenceChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceChangeEvent);
+			this.m_contract.SequencePauseEvent += new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequencePauseEvent);
+			this.m_contract.SequenceResumeEvent += new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceResumeEvent);
+			this.m_contract.SequenceStartEvent += new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceStartEvent);
+			this.m_contract.SequenceStopEvent += new System.EventHandler<LanteNorConnectionEventArgs<SequenceStopEventArgs>>(this.OnSequenceStopEvent);
+			this.m_contract.SetClockDateTimeEvent += new System.EventHandler<LanteNorConnectionEventArgs<SetClockDateTimeEventArgs>>(this.OnSetClockDateTimeEvent);
+			this.m_contract.StartTestEvent += new System.EventHandler<LanteNorConnectionEventArgs<StartTestEventArgs>>(this.OnStartTestEvent);
+			this.m_contract.StatusChangeEvent += new System.EventHandler<LanteNorConnectionEventArgs<StatusChangeEventArgs>>(this.OnStatusChangeEvent);
+			this.m_contract.TestEvent += new System.EventHandler<LanteNorConnectionEventArgs<TestEventArgs>>(this.OnTestEvent);
+			this.m_contract.TestZoneEvent += new System.EventHandler<LanteNorConnectionEventArgs<ZoneTestResultEventArgs>>(this.OnTestZoneEvent);
+			this.m_contract.TickEvent += new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnTickEvent);
+			this.m_contract.VialDelayEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialDelayEventArgs>>(this.OnVialDelayEvent);
+			this.m_contract.VialNotFoundEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialNotFoundEventArgs>>(this.OnVialNotFoundEvent);
+			this.m_contract.VialProcessEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialProcessEventArgs>>(this.OnVialProcessEvent);
+			this.m_contract.VialSkippedEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialSkippedEventArgs>>(this.OnVialSkippedEvent);
+			this.m_contract.VialTransferEvent += new System.EventHandler<LanteNorConnectionEventArgs<VialTransferEventArgs>>(this.OnVialTransferEvent);
+			this.m_contract.ParameterIncrementedEvent += new System.EventHandler<LanteNorConnectionEventArgs<ParameterIncrementedEventArgs>>(this.OnParameterIncrementedEvent);
+			this.m_contract.SleepWakeEvent += new System.EventHandler<LanteNorConnectionEventArgs<SleepWakeEventArgs>>(this.OnSleepWakeEvent);
 		}
 		
 		/// <summary>
@@ -161,7 +161,9 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 				// Channels are torn down only if the host reached Opened. If Open threw, the host
 				// is simply dropped without an Abort.
 				if (this.m_hostOpen) {
-					foreach (System.ServiceModel.Dispatcher.ChannelDispatcher channel in this.m_host.ChannelDispatchers) {
+					// The loop runs over a copy, because aborting a channel removes it from the
+					// host's list.
+					foreach (System.ServiceModel.Dispatcher.ChannelDispatcher channel in new System.Collections.Generic.List<System.ServiceModel.Dispatcher.ChannelDispatcherBase>(this.m_host.ChannelDispatchers)) {
 						try {
 							// Input is stopped first so no new calls are dispatched, then the
 							// channel is aborted. A failure to stop input does not prevent the
@@ -169,7 +171,12 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 							channel.CloseInput();
 						}
 						catch (Exception) {}
-						channel.Abort();
+						// Under Mono the abort can fail when stopping input already released the
+						// listener; the host is aborted all the same.
+						try {
+							channel.Abort();
+						}
+						catch (Exception) {}
 					}
 					this.m_host.Abort();
 				}
@@ -178,46 +185,46 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			if (this.m_contract != null) {
 				// Removing a delegate built from the same target and method detaches the handler
 				// that Start attached. Removal is harmless if it was never attached.
-				this.m_contract.ActiveScheduleChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ActiveScheduleChangeEventArgs>>(this.OnActiveScheduleChangeEvent);
-				this.m_contract.AsynchronousErrorEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<AsynchronousErrorEventArgs>>(this.OnAsynchronousErrorEvent);
-				this.m_contract.AsynchronousTraceEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<AsynchronousTraceEventArgs>>(this.OnAsynchronousTraceEvent);
-				this.m_contract.BarcodeErrorEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeErrorEventArgs>>(this.OnBarcodeErrorEvent);
-				this.m_contract.BarcodeMismatchEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeMismatchEventArgs>>(this.OnBarcodeMismatchEvent);
-				this.m_contract.BarcodeReadEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<BarcodeReadEventArgs>>(this.OnBarcodeReadEvent);
-				this.m_contract.ChallengeLicenseEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ChallengeLicenseEventArgs>>(this.OnChallengeLicenseEvent);
-				this.m_contract.ConfigurationChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ConfigurationChangeEventArgs>>(this.OnConfigurationChangeEvent);
-				this.m_contract.DisplayChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<DisplayChangeEventArgs>>(this.OnDisplayChangeEvent);
-				this.m_contract.EndTestEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EndTestEventArgs>>(this.OnEndTestEvent);
-				this.m_contract.IDChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<IDChangeEventArgs>>(this.OnIDChangeEvent);
-				this.m_contract.KeyPressEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<KeyPressEventArgs>>(this.OnKeyPressEvent);
-				this.m_contract.VialLeakTestStatusChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialLeakTestStatusChangeEventArgs>>(this.OnVialLeakTestStatusChangeEvent);
-				this.m_contract.MethodChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<MethodChangeEventArgs>>(this.OnMethodChangeEvent);
-				this.m_contract.MethodNameChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<MethodNameChangeEventArgs>>(this.OnMethodNameChangeEvent);
-				this.m_contract.MoveDataEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<MoveDataEventArgs>>(this.OnMoveDataEvent);
-				this.m_contract.OvenTestEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<OvenTestEventArgs>>(this.OnOvenTestEvent);
-				this.m_contract.PneumaticsTestEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<PneumaticTestResultEventArgs>>(this.OnPneumaticsTestEvent);
-				this.m_contract.RackInsertEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<RackInsertEventArgs>>(this.OnRackInsertEvent);
-				this.m_contract.RackRemoveEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<RackRemoveEventArgs>>(this.OnRackRemoveEvent);
-				this.m_contract.ReleaseLicenseEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ReleaseLicenseEventArgs>>(this.OnReleaseLicenseEvent);
-				this.m_contract.SampleStatusChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<SampleStatusChangeEventArgs>>(this.OnSampleStatusChangeEvent);
-				this.m_contract.SequenceChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceChangeEvent);
-				this.m_contract.SequencePauseEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequencePauseEvent);
-				this.m_contract.SequenceResumeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceResumeEvent);
-				this.m_contract.SequenceStartEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnSequenceStartEvent);
-				this.m_contract.SequenceStopEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<SequenceStopEventArgs>>(this.OnSequenceStopEvent);
-				this.m_contract.SetClockDateTimeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<SetClockDateTimeEventArgs>>(this.OnSetClockDateTimeEvent);
-				this.m_contract.StartTestEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<StartTestEventArgs>>(this.OnStartTestEvent);
-				this.m_contract.StatusChangeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<StatusChangeEventArgs>>(this.OnStatusChangeEvent);
-				this.m_contract.TestEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<TestEventArgs>>(this.OnTestEvent);
-				this.m_contract.TestZoneEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ZoneTestResultEventArgs>>(this.OnTestZoneEvent);
-				this.m_contract.TickEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<EventArgs>>(this.OnTickEvent);
-				this.m_contract.VialDelayEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialDelayEventArgs>>(this.OnVialDelayEvent);
-				this.m_contract.VialNotFoundEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialNotFoundEventArgs>>(this.OnVialNotFoundEvent);
-				this.m_contract.VialProcessEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialProcessEventArgs>>(this.OnVialProcessEvent);
-				this.m_contract.VialSkippedEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialSkippedEventArgs>>(this.OnVialSkippedEvent);
-				this.m_contract.VialTransferEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<VialTransferEventArgs>>(this.OnVialTransferEvent);
-				this.m_contract.ParameterIncrementedEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<ParameterIncrementedEventArgs>>(this.OnParameterIncrementedEvent);
-				this.m_contract.SleepWakeEvent -= new System.EventHandler<Ag7697WSConnectionEventArgs<SleepWakeEventArgs>>(this.OnSleepWakeEvent);
+				this.m_contract.ActiveScheduleChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ActiveScheduleChangeEventArgs>>(this.OnActiveScheduleChangeEvent);
+				this.m_contract.AsynchronousErrorEvent -= new System.EventHandler<LanteNorConnectionEventArgs<AsynchronousErrorEventArgs>>(this.OnAsynchronousErrorEvent);
+				this.m_contract.AsynchronousTraceEvent -= new System.EventHandler<LanteNorConnectionEventArgs<AsynchronousTraceEventArgs>>(this.OnAsynchronousTraceEvent);
+				this.m_contract.BarcodeErrorEvent -= new System.EventHandler<LanteNorConnectionEventArgs<BarcodeErrorEventArgs>>(this.OnBarcodeErrorEvent);
+				this.m_contract.BarcodeMismatchEvent -= new System.EventHandler<LanteNorConnectionEventArgs<BarcodeMismatchEventArgs>>(this.OnBarcodeMismatchEvent);
+				this.m_contract.BarcodeReadEvent -= new System.EventHandler<LanteNorConnectionEventArgs<BarcodeReadEventArgs>>(this.OnBarcodeReadEvent);
+				this.m_contract.ChallengeLicenseEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ChallengeLicenseEventArgs>>(this.OnChallengeLicenseEvent);
+				this.m_contract.ConfigurationChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ConfigurationChangeEventArgs>>(this.OnConfigurationChangeEvent);
+				this.m_contract.DisplayChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<DisplayChangeEventArgs>>(this.OnDisplayChangeEvent);
+				this.m_contract.EndTestEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EndTestEventArgs>>(this.OnEndTestEvent);
+				this.m_contract.IDChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<IDChangeEventArgs>>(this.OnIDChangeEvent);
+				this.m_contract.KeyPressEvent -= new System.EventHandler<LanteNorConnectionEventArgs<KeyPressEventArgs>>(this.OnKeyPressEvent);
+				this.m_contract.VialLeakTestStatusChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialLeakTestStatusChangeEventArgs>>(this.OnVialLeakTestStatusChangeEvent);
+				this.m_contract.MethodChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<MethodChangeEventArgs>>(this.OnMethodChangeEvent);
+				this.m_contract.MethodNameChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<MethodNameChangeEventArgs>>(this.OnMethodNameChangeEvent);
+				this.m_contract.MoveDataEvent -= new System.EventHandler<LanteNorConnectionEventArgs<MoveDataEventArgs>>(this.OnMoveDataEvent);
+				this.m_contract.OvenTestEvent -= new System.EventHandler<LanteNorConnectionEventArgs<OvenTestEventArgs>>(this.OnOvenTestEvent);
+				this.m_contract.PneumaticsTestEvent -= new System.EventHandler<LanteNorConnectionEventArgs<PneumaticTestResultEventArgs>>(this.OnPneumaticsTestEvent);
+				this.m_contract.RackInsertEvent -= new System.EventHandler<LanteNorConnectionEventArgs<RackInsertEventArgs>>(this.OnRackInsertEvent);
+				this.m_contract.RackRemoveEvent -= new System.EventHandler<LanteNorConnectionEventArgs<RackRemoveEventArgs>>(this.OnRackRemoveEvent);
+				this.m_contract.ReleaseLicenseEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ReleaseLicenseEventArgs>>(this.OnReleaseLicenseEvent);
+				this.m_contract.SampleStatusChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<SampleStatusChangeEventArgs>>(this.OnSampleStatusChangeEvent);
+				this.m_contract.SequenceChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceChangeEvent);
+				this.m_contract.SequencePauseEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequencePauseEvent);
+				this.m_contract.SequenceResumeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceResumeEvent);
+				this.m_contract.SequenceStartEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnSequenceStartEvent);
+				this.m_contract.SequenceStopEvent -= new System.EventHandler<LanteNorConnectionEventArgs<SequenceStopEventArgs>>(this.OnSequenceStopEvent);
+				this.m_contract.SetClockDateTimeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<SetClockDateTimeEventArgs>>(this.OnSetClockDateTimeEvent);
+				this.m_contract.StartTestEvent -= new System.EventHandler<LanteNorConnectionEventArgs<StartTestEventArgs>>(this.OnStartTestEvent);
+				this.m_contract.StatusChangeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<StatusChangeEventArgs>>(this.OnStatusChangeEvent);
+				this.m_contract.TestEvent -= new System.EventHandler<LanteNorConnectionEventArgs<TestEventArgs>>(this.OnTestEvent);
+				this.m_contract.TestZoneEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ZoneTestResultEventArgs>>(this.OnTestZoneEvent);
+				this.m_contract.TickEvent -= new System.EventHandler<LanteNorConnectionEventArgs<EventArgs>>(this.OnTickEvent);
+				this.m_contract.VialDelayEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialDelayEventArgs>>(this.OnVialDelayEvent);
+				this.m_contract.VialNotFoundEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialNotFoundEventArgs>>(this.OnVialNotFoundEvent);
+				this.m_contract.VialProcessEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialProcessEventArgs>>(this.OnVialProcessEvent);
+				this.m_contract.VialSkippedEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialSkippedEventArgs>>(this.OnVialSkippedEvent);
+				this.m_contract.VialTransferEvent -= new System.EventHandler<LanteNorConnectionEventArgs<VialTransferEventArgs>>(this.OnVialTransferEvent);
+				this.m_contract.ParameterIncrementedEvent -= new System.EventHandler<LanteNorConnectionEventArgs<ParameterIncrementedEventArgs>>(this.OnParameterIncrementedEvent);
+				this.m_contract.SleepWakeEvent -= new System.EventHandler<LanteNorConnectionEventArgs<SleepWakeEventArgs>>(this.OnSleepWakeEvent);
 				this.m_contract = null;
 			}
 		}

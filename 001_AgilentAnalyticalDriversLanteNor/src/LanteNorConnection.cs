@@ -86,7 +86,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
         {
             if (this.m_client == null)
             {
-                this.m_client = new LanteNorClient(new LanteNorBinding(), new EndpointAddress(this.m_targetUri.Uri, new AddressHeader[0]));
+                this.m_client = new LanteNorClient(new Ag7697WSBinding(), new EndpointAddress(this.m_targetUri.Uri, new AddressHeader[0]));
                 // The channel has to be open before its Closing event is hooked. After that, a
                 // server-side or transport close runs Client_Closing, which raises Disconnected
                 // and tears the connection down.
@@ -460,7 +460,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
 
         public void CallTestEvent(string message)
         {
-            ((HSAccessor<string, object>) new HSAccessor<string, object>(new HSAccessor<string, object>.AccessorDelegate(this.Client.TestEvent), this)).AccessHS(this.LicenseKey, null);
+            ((HSAccessor<string, object>) new HSAccessor<string, object>(new HSAccessor<string, object>.AccessorDelegate(this.Client.TestEvent), this)).AccessHS(this.LicenseKey, message);
         }
 
         /// <summary>
@@ -716,9 +716,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
                 return null;
             }
             SequenceElements output = new SequenceElements();
-            // The domain is narrowed to a byte before the cast to the selector type, so both enums
-            // must share the same byte values.
-            request.Domain = (StorageDomainSelector) ((byte) domain);
+            request.Domain = (StorageDomainSelector) domain;
             request.First = first;
             request.ID = id;
             request.MaxItems = nElements;
@@ -748,7 +746,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
                 throw new ArgumentNullException("elements");
             }
             AppendSequenceElementsRequestArgs reqArgs = new AppendSequenceElementsRequestArgs();
-            reqArgs.Domain = (StorageDomainSelector) ((byte) domain);
+            reqArgs.Domain = (StorageDomainSelector) domain;
             reqArgs.Items = elements.Element;
             reqArgs.ID = id;
             rev = ((HSAccessor<AppendSequenceElementsRequestArgs, AppendSequenceElementsResponseArgs>) new HSAccessor<AppendSequenceElementsRequestArgs, AppendSequenceElementsResponseArgs>(new HSAccessor<AppendSequenceElementsRequestArgs, AppendSequenceElementsResponseArgs>.AccessorDelegate(this.Client.AppendSequenceElements), this)).AccessHS(this.LicenseKey, reqArgs).Revision;
@@ -787,7 +785,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
                 throw new ArgumentNullException("elements");
             }
             InsertSequenceElementsRequestArgs reqArgs = new InsertSequenceElementsRequestArgs();
-            reqArgs.Domain = (StorageDomainSelector) ((byte) domain);
+            reqArgs.Domain = (StorageDomainSelector) domain;
             reqArgs.Items = elements.Element;
             reqArgs.ID = id;
             reqArgs.Before = before;
@@ -802,7 +800,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
         public void ClearSequence(StorageDomain domain, ushort id, out uint rev)
         {
             ClearSequenceRequestArgs reqArgs = new ClearSequenceRequestArgs();
-            reqArgs.Domain = (StorageDomainSelector) ((byte) domain);
+            reqArgs.Domain = (StorageDomainSelector) domain;
             reqArgs.ID = id;
             rev = ((HSAccessor<ClearSequenceRequestArgs, ClearSequenceResponseArgs>) new HSAccessor<ClearSequenceRequestArgs, ClearSequenceResponseArgs>(new HSAccessor<ClearSequenceRequestArgs, ClearSequenceResponseArgs>.AccessorDelegate(this.Client.ClearSequence), this)).AccessHS(this.LicenseKey, reqArgs).Revision;
         }
@@ -872,7 +870,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
         public void RemoveFromSequence(StorageDomain domain, byte id, ushort first, ushort maxItems, out uint rev)
         {
             RemoveSequenceElementsRequestArgs reqArgs = new RemoveSequenceElementsRequestArgs();
-            reqArgs.Domain = (StorageDomainSelector) ((byte) domain);
+            reqArgs.Domain = (StorageDomainSelector) domain;
             reqArgs.ID = id;
             reqArgs.First = first;
             reqArgs.MaxItems = maxItems;
@@ -1663,9 +1661,10 @@ namespace Agilent.Analytical.Drivers.LanteNor
                     {
                         // Reconnect closes the client, opens a new one and asks for a licence
                         // again, and it restores ownership if ownership was held. The repeated
-                        // call below still uses the License string that was passed into AccessHS.
+                        // call goes through the new client with the key the reconnect obtained.
                         this.m_connection.Reconnect();
-                        return this.m_wsdlMethod(License, reqArgs);
+                        AccessorDelegate retry = (AccessorDelegate) Delegate.CreateDelegate(typeof(AccessorDelegate), this.m_connection.Client, this.m_wsdlMethod.Method);
+                        return retry(this.m_connection.LicenseKey, reqArgs);
                     }
                     throw;
                 }
