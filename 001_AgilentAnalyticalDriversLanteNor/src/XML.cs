@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace Agilent.Analytical.Drivers.LanteNor
 {
-	class XML<T>
+	public class XML<T>
 	{
 		/// <summary>
 		/// Uses a StringWriter, so the XML declaration states utf-16 and the default xsi and xsd

@@ -186,6 +186,26 @@ namespace Agilent.Analytical.FirmwareUpdate
             AddNewPIDFiles(new string[] { newPidFile });
         }
 
+        /// <summary>
+        /// The instrument families send the files, clear the labels and set the values; the base
+        /// does nothing and has no instrument to talk to.
+        /// </summary>
+        public virtual void AddNewPIDFiles(string[] newPidFiles) { }
+
+        public virtual void ClearLabels(DataGridView dgv) { }
+
+        public virtual void SetValues(DataGridView dgv) { }
+
+        protected virtual SshResponse SendCommand(string command)
+        {
+            return new SshResponse();
+        }
+
+        protected virtual bool SendFile(string fileToSend, string destinationDir)
+        {
+            return false;
+        }
+
         protected void AddRow(PIDModule module)
         {
             if (module != null)

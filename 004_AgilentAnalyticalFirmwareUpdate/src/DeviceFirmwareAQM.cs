@@ -1,4 +1,3 @@
-using Agilent.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -320,6 +319,11 @@ namespace Agilent.Analytical.FirmwareUpdate
                 DeviceConnection.FirmwareControl.UpdateCompleted += DeviceConnection_UpdateCompleted;
                 DeviceConnection.FirmwareControl.VersionAquired += DeviceConnection_VersionAquired;
                 DeviceConnection.FirmwareControl.VersionChanged += DeviceConnection_VersionChanged;
+                DeviceConnection.FirmwareControl.DisableConnectionButtons += DeviceConnection_DisableConnectionButtons;
+                DeviceConnection.FirmwareControl.EnableConnectionButtons += DeviceConnection_EnableConnectionButtons;
+                DeviceConnection.FirmwareControl.DisableUpdateButton += DeviceConnectione_DisableUpdateButton;
+                DeviceConnection.FirmwareControl.EnableUpdateButton += DeviceConnection_EnableUpdateButton;
+                DeviceConnection.FirmwareControl.IssueOccurred += DeviceConnection_IssueOccurred;
 
                 SetVersionInfo(updateableDevice.ConnectedDevice);
             }

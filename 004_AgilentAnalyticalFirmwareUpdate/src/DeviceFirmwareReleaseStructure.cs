@@ -111,11 +111,11 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new EnableConnectButtonOnUIThread(this.DeviceConnection.UILock));
+                this.Invoke(new EnableConnectButtonOnUIThread(this.DeviceConnection.UIUnlock));
             }
             else
             {
-                this.DeviceConnection.UILock();
+                this.DeviceConnection.UIUnlock();
             }
         }
         #endregion
@@ -161,7 +161,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         private void OnEnableUpdate()
         {
-            m_updateEnabled = false;
+            m_updateEnabled = true;
             foreach (FirmwareComponentItem item in this.FirmwareUpdateComponents)
             {
                 item.EnableUpdate();
@@ -287,8 +287,8 @@ namespace Agilent.Analytical.FirmwareUpdate
 						item.InProgress = false;
 						if (result)
 						{
-							IRebootable rebootable = this.DeviceConnection as IRebootable;
-							// A connection that is not IRebootable, or an item that needs no
+							IRebootable rebootable = this.DeviceConnection.FirmwareControl as IRebootable;
+							// A release that is not IRebootable, or an item that needs no
 							// reboot, counts as completed without a restart.
 							if (rebootable != null && item.UpdateRequiresReboot)
 							{
@@ -336,9 +336,9 @@ namespace Agilent.Analytical.FirmwareUpdate
 		}
 
         /// <summary>
-        /// Runs on the UI thread, since a Windows Forms timer ticks there. Nothing here stops the
-        /// timer, so it keeps trying to reconnect every interval while it runs, and each failed
-        /// attempt shows the power-cycling status again.
+        /// Runs on the UI thread, since a Windows Forms timer ticks there. It tries to reconnect
+        /// every interval until a reconnect succeeds, and each failed attempt shows the
+        /// power-cycling status again.
         /// </summary>
         private void rebootTimer_Tick(object sender, EventArgs e)
         {
@@ -347,6 +347,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             SetVersionInfo(null);
             if (DeviceConnection.Connect())
             {
+                m_rebootTimer.Stop();
                 OnRebooted();
             }
             else

@@ -492,7 +492,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             
 
             barcodeNullOrValid = string.IsNullOrEmpty(this.tbNewBcrSerialNum.Text)
-                || this.ValidSerialNumber(this.NewBarcodeReaderSerialNumber,
+                || this.ValidBCRSerialNumber(this.NewBarcodeReaderSerialNumber,
                 this.tbNewBcrSerialNum);
             
 

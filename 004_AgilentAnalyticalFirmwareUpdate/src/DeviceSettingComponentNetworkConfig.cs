@@ -131,6 +131,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 this.Lock();
 
                 retVal = this.SetNetworkConfig();
+                this.Unlock();
             }
 
             if (retVal)

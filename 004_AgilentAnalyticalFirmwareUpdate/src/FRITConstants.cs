@@ -1053,7 +1053,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 }
                 else
                 {
-                    this.SetConnectionFailed(m_resourceMgr.GetString("FritUnableToDownload"));
+                    this.SetConnectionFailed(m_resourceMgr.GetString("UnableToConnectToInstrument"));
                 }
             }
         }

@@ -323,7 +323,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
                 sshCommand.Execute();
 
-                return new SshResponse(sshCommand.Result, sshCommand.Error, sshCommand.ExitStatus);
+                return new SshResponse(sshCommand.Result, sshCommand.Error, sshCommand.ExitStatus ?? -1);
             }
             catch (SshOperationTimeoutException t)
             {

@@ -629,6 +629,34 @@ namespace Agilent.Analytical.FirmwareUpdate
             return alsFwVersionNumber;
         }
 
+        /// <summary>
+        /// Sends a text (S-record) firmware file one line at a time, reporting progress as lines go
+        /// out. False, after reporting the error, if the file cannot be read.
+        /// </summary>
+        protected bool SendAsciiFirmwareFile(string fwUpdateFile, Action<string> sendLine)
+        {
+            AsciiFirmwareFile file = new AsciiFirmwareFile(fwUpdateFile);
+            if (file.NumberOfLines == 0 || !file.OpenFile())
+            {
+                OnStatusChanged(new StatusEventArgs(string.Format(Resource.ErrorOpeningFirmwareFile, fwUpdateFile)));
+                return false;
+            }
+            OnStatusChanged(new StatusEventArgs(Resource.WritingFirmware));
+            try
+            {
+                for (string line = file.GetNextLine(); !file.EndOfFile; line = file.GetNextLine())
+                {
+                    sendLine(line);
+                    OnProgressChanged(new ProgressEventArgs(file.PercentageComplete));
+                }
+            }
+            finally
+            {
+                file.CloseFile();
+            }
+            return true;
+        }
+
         protected virtual bool ValidateG4513AUpdate(UpdateableComponent injector, string alsFwFile)
         {
             m_isUpdatingG4513A_11Plus = false;

@@ -439,7 +439,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                         {
                             // m_device is replaced only when both replies parse. Until then
                             // ConnectedDevice returns the placeholder created with the field.
-                            m_device = new Updateable35900Device(sn, string.Empty, words[1].Trim(','));
+                            m_device = new Updateable35900Device("35900", sn, words[1].Trim(','));
                             m_device.FirmwareVersion = fwVer;
                             m_device.IPv4GatewayAddress = words[2].Trim(',');
                             m_device.IPv4SubnetMask = words[3].Trim(',');

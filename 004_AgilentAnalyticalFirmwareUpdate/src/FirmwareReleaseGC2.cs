@@ -1103,6 +1103,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 {
                     m_connection = new FirmwareConnectorAsynch(IPAddress, PortNumber, m_parser);
                 }
+                m_connection.connectionLost -= m_connection_connectionLost;
                 m_connection.connectionLost += m_connection_connectionLost;
                 if (!m_connection.IsConnected)
                 {
@@ -1411,6 +1412,10 @@ namespace Agilent.Analytical.FirmwareUpdate
             m_parser.VersionInfoReceived -= m_parser_VersionInfoReceived;
             m_parser.WritingFirmware -= m_parser_WritingFirmware;
             m_parser.UnknownResponse -= m_parser_UnknownResponse;
+            m_parser.SRecordsDownloadedProgress -= m_parser_SRecordsDownloadedProgress;
+            m_parser.TimeoutOccurred -= m_parser_TimeoutOccurred;
+            m_parser.ModelNumberReceived -= m_parser_ModelNumberReceived;
+            m_parser.SerialNumberReceived -= m_parser_SerialNumberReceived;
             m_connection.connectionLost -= m_connection_connectionLost;
         }
 
@@ -1671,13 +1676,13 @@ namespace Agilent.Analytical.FirmwareUpdate
             }
         }
 
-        private bool WaitForWriteQueueToClear(int ticksToWait)
+        private bool WaitForWriteQueueToClear(int millisecondsToWait)
         {
             bool _timedOut = false;
             DateTime startTime = DateTime.Now;
             while (m_connection.WriteQueue.Count > 0 && !_timedOut)
             {
-                if (DateTime.Now.Ticks - startTime.Ticks > ticksToWait)
+                if ((DateTime.Now - startTime).TotalMilliseconds > millisecondsToWait)
                 {
                     _timedOut = true;
                 }

@@ -28,6 +28,10 @@ namespace Agilent.Analytical.FirmwareUpdate
         _8860_EPR_PCI = 292,
 
         // Detectors 512+
+        /// <summary>
+        /// First value of the detector group; module ids below it are inlets.
+        /// </summary>
+        NO_CHANRACK = 512,
         DET_FID = 513,
         DET_TCD = 514,
         DET_ECD = 515,

@@ -49,16 +49,6 @@ namespace Agilent.Analytical.FirmwareUpdate
       dgv7890PIDs.DataError += dgv7890PIDs_DataError;
       dgv7890PIDs.EditingControlShowing += dgv7890PIDs_EditingControlShowing;
       comboBox1.KeyDown += comboBox1_KeyDown;
-      string[] arr = new string[Properties.Settings.Default.PreviousInstruments.Count];
-      Properties.Settings.Default.PreviousInstruments.CopyTo(arr, 0);
-      foreach (string instr in new HashSet<string>(arr))
-      {
-        // Entries are stored as "host/type" (see OnConnected), and each must contain '/'. The
-        // HashSet removes the duplicates that each successful connect adds.
-        var splittedData = instr.Split('/');
-        if (splittedData[1].Equals(InstrumentType))
-          comboBox1.Items.Add(splittedData[0]);
-      }
     }
 
     public bool CanBeUsed
@@ -919,12 +909,23 @@ namespace Agilent.Analytical.FirmwareUpdate
     #region Methods
 
     /// <summary>
-    /// Sets focus to the box at the start of the app
+    /// Lists the addresses saved for InstrumentType, which the host sets before the control loads,
+    /// and sets focus to the box at the start of the app
     /// </summary>
     /// <param name="e"></param>
     protected override void OnLoad(EventArgs e)
     {
       base.OnLoad(e);
+      string[] arr = new string[Properties.Settings.Default.PreviousInstruments.Count];
+      Properties.Settings.Default.PreviousInstruments.CopyTo(arr, 0);
+      foreach (string instr in new HashSet<string>(arr))
+      {
+        // Entries are stored as "host/type" (see OnConnected), and each must contain '/'. The
+        // HashSet removes the duplicates that each successful connect adds.
+        var splittedData = instr.Split('/');
+        if (splittedData[1].Equals(InstrumentType))
+          comboBox1.Items.Add(splittedData[0]);
+      }
       comboBox1.Focus();
     }
 

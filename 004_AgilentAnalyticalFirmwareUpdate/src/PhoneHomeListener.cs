@@ -33,7 +33,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             set
             {
                 m_destIP = value;
-                GetIPv4Address();
+                m_currIP = GetIPv4Address();
             }
         }
         /// <summary>

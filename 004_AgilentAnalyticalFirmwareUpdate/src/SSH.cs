@@ -163,7 +163,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             Response = response;
         }
 
-        public SshResponseReceivedEventArgs(SshCommand response) : this(response.CommandText, response.Result, response.Error, response.ExitStatus)
+        public SshResponseReceivedEventArgs(SshCommand response) : this(response.CommandText, response.Result, response.Error, response.ExitStatus ?? -1)
         {
         }
     }

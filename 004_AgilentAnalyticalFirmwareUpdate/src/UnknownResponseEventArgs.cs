@@ -11,6 +11,10 @@ namespace Agilent.Analytical.FirmwareUpdate
         private string m_response = string.Empty;
         private bool m_safeResponse = true;
 
+        public UnknownResponseEventArgs(string response) : this(response, true)
+        {
+        }
+
         public UnknownResponseEventArgs(string response, bool safeResponse)
         {
             m_response = response;

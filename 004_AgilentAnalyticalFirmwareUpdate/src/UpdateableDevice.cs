@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Agilent.Analytical.FirmwareUpdate.Logging;
-using Agilent.Analytical.RC.Adapter;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Agilent.Analytical.FirmwareUpdate.Logging;
-using Agilent.Analytical.RC.Adapter;
 
 namespace Agilent.Analytical.FirmwareUpdate
 {
@@ -618,7 +617,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                         this.FpgaComponent.Checksum, this.FpgaComponent.Size);
 					this._unicodeTable = new UpdateableComponent(this.UnicodeTableComponent.Model, this.ByteArrayToString(this._response, 148, 32),	// Unicode table version
                         this.UnicodeTableComponent.Checksum, this.UnicodeTableComponent.Size);
-                    this._mmon = new UpdateableComponent(this.MmonComponent.Label, this.ByteArrayToString(this._response, 180, 32),	// mmon code version
+                    this._mmon = new UpdateableComponent(this.MmonComponent.Model, this.ByteArrayToString(this._response, 180, 32),	// mmon code version
                         this.MmonComponent.Checksum, this.MmonComponent.Size);
                     this._bootLoader = new UpdateableComponent(this.BootLoaderComponent.Model, this.ByteArrayToString(this._response, 212, 32),	// boot loader version
                         this.BootLoaderComponent.Checksum, this.BootLoaderComponent.Size);
@@ -736,7 +735,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         public override string ToString()
         {
-            return XML<Updateable7697HSDevice>.Serialize(this);
+            return Agilent.Analytical.Drivers.LanteNor.XML<Updateable7697HSDevice>.Serialize(this);
         }
 	}
 

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Agilent.Analytical.FirmwareUpdate.Start
+{
+    /// <summary>
+    /// The top-level screens of the firmware update library: the public controls with a public
+    /// parameterless constructor that connect to an instrument of their own. A device control
+    /// must create its connection control, an update control its release; the other screens
+    /// (PIDConstants, FRITConstants, FirmwareUpdateControlG1888) connect by themselves.
+    /// </summary>
+    public static class Screens
+    {
+        public static IEnumerable<string> Names
+        {
+            get
+            {
+                return typeof(DeviceControl).Assembly.GetExportedTypes()
+                    .Where(IsScreen)
+                    .Select(t => t.Name)
+                    .OrderBy(n => n, StringComparer.Ordinal);
+            }
+        }
+
+        /// <summary>
+        /// A window holding the screen of the given class name, or null if there is no such screen.
+        /// </summary>
+        public static Form CreateForm(string name)
+        {
+            Type type = typeof(DeviceControl).Assembly.GetExportedTypes().FirstOrDefault(t => t.Name == name && IsScreen(t));
+            if (type == null)
+            {
+                return null;
+            }
+
+            Control screen = (Control)Activator.CreateInstance(type);
+            Form form = new Form();
+            form.Text = name;
+            form.ClientSize = screen.Size;
+            form.AutoScroll = true;
+            screen.Dock = DockStyle.Fill;
+            form.Controls.Add(screen);
+            return form;
+        }
+
+        private static bool IsScreen(Type type)
+        {
+            if (type.IsAbstract || !typeof(Control).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+            {
+                return false;
+            }
+            if (typeof(DeviceControl).IsAssignableFrom(type))
+            {
+                return Overrides(type, "CreateConnectionControl", typeof(DeviceControl));
+            }
+            if (typeof(FirmwareUpdateControl).IsAssignableFrom(type))
+            {
+                return Overrides(type, "CreateRelease", typeof(FirmwareUpdateControlReleaseStructureInstruments));
+            }
+            return typeof(FirmwareUpdateControlUI).IsAssignableFrom(type);
+        }
+
+        private static bool Overrides(Type type, string method, Type baseType)
+        {
+            MethodInfo info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            return info != null && info.DeclaringType != baseType;
+        }
+    }
+}

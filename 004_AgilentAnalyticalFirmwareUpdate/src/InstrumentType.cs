@@ -1,0 +1,10 @@
+namespace Agilent.Analytical.FirmwareUpdate
+{
+    /// <summary>
+    /// The JSON of /instrument/system/instrument_type.
+    /// </summary>
+    public class InstrumentType
+    {
+        public string ModelNumber { get; set; }
+    }
+}
