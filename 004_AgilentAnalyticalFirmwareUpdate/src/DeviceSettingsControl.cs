@@ -187,7 +187,7 @@ namespace Agilent.Analytical.FirmwareUpdate
     {
         protected override ConnectionControl CreateConnectionControl()
         {
-            return new ConnectionControlRS232_35900();
+            return new ConnectionControlTCP_35900(InstrumentType);
         }
 
         /// <summary>
