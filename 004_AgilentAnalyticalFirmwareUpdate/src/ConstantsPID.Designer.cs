@@ -151,7 +151,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             this.dgv_Available.MinimumWidth = 185;
             this.dgv_Available.Name = "dgv_Available";
             this.dgv_Available.Visible = false;
-            this.dgv_Available.Width = 150;
+            this.dgv_Available.Width = 185;
             // 
             // dgv_ActivePidTerms
             // 

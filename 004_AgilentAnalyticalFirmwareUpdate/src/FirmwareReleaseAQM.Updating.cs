@@ -2549,6 +2549,15 @@ namespace Agilent.Analytical.FirmwareUpdate
                 {
                 }
 
+                // The instrument's features, which DeviceFeaturesComponent lists.
+                try
+                {
+                    m_device.Features = JsonConvert.DeserializeObject<Features>(SendCommand("/bin/cat /instrument/system/features").StandardOut).FeatureList.ToList();
+                }
+                catch (Exception)
+                {
+                }
+
                 OnConfigurationChanged(new ConfigurationChangedEventArgs(m_device));
 
                 return true;

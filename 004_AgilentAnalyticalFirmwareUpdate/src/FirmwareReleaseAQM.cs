@@ -211,7 +211,12 @@ namespace Agilent.Analytical.FirmwareUpdate
                     // the runlevel check branch on m_isYocto.
                     m_isYocto = IsYoctoSystem();
                     GatherSystemState();
-                    m_phoneHomeListener.CurrentIP = IPAddress.Parse(m_clientIpAddress);
+                    // Only a Yocto device reports the PC's address; otherwise the listener keeps the one
+                    // DestinationIP found.
+                    if (IPAddress.TryParse(m_clientIpAddress, out IPAddress clientIp))
+                    {
+                        m_phoneHomeListener.CurrentIP = clientIp;
+                    }
 
                     // m_finalReboot marks the reconnect after the last reboot of an update. It is
                     // consumed here, so only the first reconnect afterwards takes this completion

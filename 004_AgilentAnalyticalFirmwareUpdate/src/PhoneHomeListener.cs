@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -170,6 +171,12 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         private IPAddress GetIPv4Address()
         {
+            // The appSetting "PhoneHomeAddress", where set, is this PC's address; otherwise it is looked up below.
+            if (IPAddress.TryParse(ConfigurationManager.AppSettings["PhoneHomeAddress"], out IPAddress configured))
+            {
+                return configured;
+            }
+
             try
             {
                 // Takes the first IPv4 address of the first Ethernet adapter that is up. Wireless
