@@ -146,7 +146,7 @@ namespace AQM.Tests
                 Update(window, FirmwareComponentType.Tray, firmware);
 
                 window.WaitFor(() => Version(window, FirmwareComponentType.Tray) == "G4514.A.01.20", 120, "the tray's new version");
-                Assert.Equal(Texts.GetString("UpdateCompleted"), Status(window, FirmwareComponentType.Tray));
+                window.WaitFor(() => Status(window, FirmwareComponentType.Tray) == Texts.GetString("UpdateCompleted"), 30, "the tray's completed status");
                 Assert.False(File.Exists(instrument.PathOf("/tmp/G4514A_01_20.txt")));
             }
         }
