@@ -106,10 +106,11 @@ namespace Agilent.Analytical.FirmwareUpdate {
 				TimeZoneInfo gcTime = (TimeZoneInfo)this.cbGcTimezone.SelectedItem;
 				// Offsets are compared in whole minutes against the base offset, ignoring daylight
 				// saving. The current selection is kept if it matches. Otherwise the PC zone is
-				// tried, then the first zone in the list with that offset. If none matches, the
+				// tried when the list holds it (on Linux the local zone, e.g. Etc/UTC, may not be
+				// listed), then the first zone in the list with that offset. If none matches, the
 				// selection stays as it is. For example, an offset of -300 picks a UTC-05:00 zone.
 				if (gcTime.BaseUtcOffset.TotalMinutes != gcClock.Offset) {
-					if (TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes == gcClock.Offset) {
+					if (TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes == gcClock.Offset && tzCollection.Contains(TimeZoneInfo.Local)) {
 						this.cbGcTimezone.SelectedIndex = tzCollection.IndexOf(TimeZoneInfo.Local);
 						gcTime = TimeZoneInfo.Local;
 					} else {

@@ -170,6 +170,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             var components = DeviceSettingComponents;
 
             components.Add(new DeviceSettingComponentSerialNumber78xx(this.DeviceConnection.FirmwareControl as FirmwareRelease78xxGC));
+            components.Add(new DeviceSettingComponentSystemDateAndTime(this.DeviceConnection.FirmwareControl));
 
             DeviceSettingComponents = components;
         }

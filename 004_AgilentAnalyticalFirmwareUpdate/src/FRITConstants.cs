@@ -784,9 +784,21 @@ namespace Agilent.Analytical.FirmwareUpdate
 
                 try
                 {
-                    // Process.Start can return null when no new process is started. Declining the
-                    // elevation prompt raises Win32Exception, which is caught and yields false.
-                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(psi);
+                    System.Diagnostics.Process p = null;
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        // There is no xcopy off Windows: the file is copied here, into a folder
+                        // created as xcopy /I would create it.
+                        Directory.CreateDirectory(localPath);
+                        File.Copy(file, Path.Combine(localPath, Path.GetFileName(file)), true);
+                    }
+                    else
+                    {
+                        // Process.Start can return null when no new process is started. Declining
+                        // the elevation prompt raises Win32Exception, which is caught and yields
+                        // false.
+                        p = System.Diagnostics.Process.Start(psi);
+                    }
                     if (p != null)
                     {
                         // Waits at most 3 s. A copy still running after that is judged by whether
@@ -803,6 +815,8 @@ namespace Agilent.Analytical.FirmwareUpdate
                 catch (ArgumentException) { }
                 catch (InvalidOperationException) { }
                 catch (System.ComponentModel.Win32Exception) { }
+                catch (IOException) { }
+                catch (UnauthorizedAccessException) { }
             }
 
             return copyResult;

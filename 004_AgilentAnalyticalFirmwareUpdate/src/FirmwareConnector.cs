@@ -828,7 +828,6 @@ namespace Agilent.Analytical.FirmwareUpdate
                 // Any exception, such as a missing port or one in use, gives false.
                 m_connection = new SerialPort(m_comPort, m_baudRate, Parity.None, 8, StopBits.One);
                 m_connection.Handshake = m_handShake;
-                m_connection.ReceivedBytesThreshold = 1;
                 m_connection.DtrEnable = true;
                 m_connection.RtsEnable = true;
                 // WriteLine uses this line ending, and SendToDevice also looks for it in replies.

@@ -37,6 +37,27 @@ namespace Agilent.Analytical.FirmwareUpdate
         }
 
         /// <summary>
+        /// The versions that "dlVers" reports (parts, tray, barcode reader) are read into the base
+        /// class's device; they are carried over to the sampler before the user interface is told.
+        /// </summary>
+        protected override void OnVersionChanged()
+        {
+            Updateable78xxGCDevice read = base.ConnectedDevice as Updateable78xxGCDevice;
+            if (m_hsDevice != null && read != null)
+            {
+                m_hsDevice.RunningInMmonMode = read.RunningInMmonMode;
+                m_hsDevice.ApplicationComponent = read.ApplicationComponent;
+                m_hsDevice.BootLoaderComponent = read.BootLoaderComponent;
+                m_hsDevice.MmonComponent = read.MmonComponent;
+                m_hsDevice.FpgaComponent = read.FpgaComponent;
+                m_hsDevice.UnicodeTableComponent = read.UnicodeTableComponent;
+                m_hsDevice.Tray = read.Tray;
+                m_hsDevice.BarcodeReader = read.BarcodeReader;
+            }
+            base.OnVersionChanged();
+        }
+
+        /// <summary>
         /// The application options (4556, 4557, 4558) update the application image of the
         /// release; tray and barcode reader take the file as their own firmware.
         /// </summary>

@@ -1392,6 +1392,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             m_parser.VersionInfoReceived += m_parser_VersionInfoReceived;
             m_parser.WritingFirmware += m_parser_WritingFirmware;
             m_parser.UnknownResponse += m_parser_UnknownResponse;
+            m_parser.SRecordsArrived += m_parser_SRecordsArrived;
             m_parser.SRecordsDownloadedProgress += m_parser_SRecordsDownloadedProgress;
             m_parser.TimeoutOccurred += m_parser_TimeoutOccurred;
             m_parser.ModelNumberReceived += m_parser_ModelNumberReceived;
@@ -1412,6 +1413,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             m_parser.VersionInfoReceived -= m_parser_VersionInfoReceived;
             m_parser.WritingFirmware -= m_parser_WritingFirmware;
             m_parser.UnknownResponse -= m_parser_UnknownResponse;
+            m_parser.SRecordsArrived -= m_parser_SRecordsArrived;
             m_parser.SRecordsDownloadedProgress -= m_parser_SRecordsDownloadedProgress;
             m_parser.TimeoutOccurred -= m_parser_TimeoutOccurred;
             m_parser.ModelNumberReceived -= m_parser_ModelNumberReceived;

@@ -418,6 +418,14 @@ namespace Agilent.Analytical.FirmwareUpdate
         private void OnRebooted()
         {
             m_rebootTimer.Stop();
+            // SetVersionInfo replaces the panel's items and clears the status, so Lock runs after it
+            // to reach the new ones, and the restore or the unlock after both.
+            FirmwareReleaseG1888 release = m_firmware;
+            if (release != null)
+            {
+                SetVersionInfo(release.ConnectedDevice);
+                Lock();
+            }
             if (!string.IsNullOrEmpty(m_lastSavedData))
             {
                 StatusLabel         = rm.GetString("RestoreCalibrationSettings");
@@ -428,14 +436,6 @@ namespace Agilent.Analytical.FirmwareUpdate
             {
                 Unlock();
                 StatusLabel = rm.GetString("FirmwareUpdateCompleted");
-            }
-            // SetVersionInfo replaces the panel's items, so Lock runs after it to reach the new
-            // ones.
-            FirmwareReleaseG1888 release = m_firmware;
-            if (release != null)
-            {
-                SetVersionInfo(release.ConnectedDevice);
-                Lock();
             }
         }
 

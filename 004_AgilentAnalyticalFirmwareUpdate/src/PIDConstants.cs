@@ -887,11 +887,10 @@ namespace Agilent.Analytical.FirmwareUpdate
       btnClearLabel.Visible = true;
       comboBox1.Enabled = false;
 
+      Properties.Settings.Default.PreviousInstruments.Add(string.Format("{0}/{1}", comboBox1.Text, InstrumentType));
+      Properties.Settings.Default.Save();
       if (Connected != null)
       {
-        // The instrument is remembered only when a Connected handler is attached.
-        Properties.Settings.Default.PreviousInstruments.Add(string.Format("{0}/{1}", comboBox1.Text, InstrumentType));
-        Properties.Settings.Default.Save();
         Connected(this, new EventArgs());
       }
     }
@@ -1336,7 +1335,7 @@ namespace Agilent.Analytical.FirmwareUpdate
       }
     }
 
-    public string InstrumentType { get; set; }
+    public string InstrumentType { get; set; } = string.Empty;
 
     public Image InstrumentImage { get; set; }
 

@@ -32,7 +32,7 @@ namespace LanteNor7697
         {
             Uri = new Uri("http://" + address + ":" + port + "/");
             m_host = new ServiceHost(this);
-            m_host.AddServiceEndpoint(typeof(IRawService), new Ag7697WSBinding(), Uri);
+            m_host.AddServiceEndpoint(typeof(IRawService), new Ag7697WSBinding { HostNameComparisonMode = HostNameComparisonMode.Exact }, Uri);
             m_host.Open();
         }
 

@@ -1,4 +1,4 @@
-// Starts the stand-in 7697 (Program.cs) in a process of its own on a loopback address and a free
+// Starts the stand-in 7697 (Program.cs) in a process of its own on a loopback address and a given or free
 // port, for the tests and the example; disposing it ends the process.
 using System;
 using System.Diagnostics;
@@ -11,12 +11,19 @@ namespace LanteNor7697
     {
         private readonly Process m_process;
 
-        public Launcher(string address)
+        public Launcher(string address) : this(address, FreePort(address)) { }
+
+        private static int FreePort(string address)
         {
             TcpListener probe = new TcpListener(IPAddress.Parse(address), 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        public Launcher(string address, int port)
+        {
             string exe = new Uri(typeof(Launcher).Assembly.CodeBase).LocalPath;
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + address + " " + port)
