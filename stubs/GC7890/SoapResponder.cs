@@ -109,8 +109,6 @@ namespace GC7890
                 }
                 finally
                 {
-                    // Each answer closes its connection: Mono's client now and then gets no answer on a reused one.
-                    context.Response.KeepAlive = false;
                     context.Response.Close();
                 }
             }
