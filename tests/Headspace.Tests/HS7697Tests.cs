@@ -109,7 +109,8 @@ namespace Headspace.Tests
         {
             screen.File = Release("A.02.00");
             screen.Click(Item(screen), "btnUpdate");
-            Screen.Until(() => sampler.Reboots.Count == 1, 120, "the update and the reboot");
+            // Under Mono a web service call of the screen now and then waits out its client's timeout first.
+            Screen.Until(() => sampler.Reboots.Count == 1, 240, "the update and the reboot");
             using (LanteNorConnection user = Owner())
             {
                 user.SetUserConfiguration(new UserConfiguration { PressureUnits = "psi", TemperatureUnits = "C", TrayChiller = OnOffState.OFF });
