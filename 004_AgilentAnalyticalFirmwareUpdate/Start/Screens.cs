@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Agilent.Analytical.FirmwareUpdate.Start
@@ -36,6 +37,11 @@ namespace Agilent.Analytical.FirmwareUpdate.Start
                 return null;
             }
 
+            // Only a window's thread gets the UI's context. Under Mono a message box is a form, so one shown from a
+            // socket callback would otherwise give that pool thread for good a context that posts to the UI thread,
+            // and an await later run there (HttpWebRequest's) would wait for a UI thread that waits for it.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Control screen = (Control)Activator.CreateInstance(type);
             Form form = new Form();
             form.Text = name;

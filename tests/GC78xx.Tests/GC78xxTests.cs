@@ -34,13 +34,6 @@ namespace GC78xx.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "GC78xx.Tests." + Guid.NewGuid().ToString("N"));
         private readonly List<string> leftovers = new List<string>();
 
-        static GC78xxTests()
-        {
-            // The stand-in's web service may drop an idle keep-alive connection that Mono's client would reuse and
-            // then wait 100 s on: idle connections are not reused.
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 200;
-        }
-
         public GC78xxTests()
         {
             gc = new StandIn78xx(Address, 55055);

@@ -131,7 +131,7 @@ namespace Headspace.Tests
             }
         }
 
-        [Fact(Skip = "Fails in some full runs (the update or the reconnection stalls); issue 12 is open for it")]
+        [Fact]
         public void UpdateSavesAndAfterTheRebootRestoresTheConfiguration()
         {
             using (Screen screen = Connect())
@@ -143,7 +143,7 @@ namespace Headspace.Tests
             Assert.Equal("kPa", PressureUnits());
         }
 
-        [Fact(Skip = "Fails in some full runs (the update never reaches the reboot); issue 12 is open for it")]
+        [Fact]
         public void RestoreFileThatDoesNotParseRestoresNothing()
         {
             using (Screen screen = Connect())
