@@ -26,18 +26,21 @@ emit() {
 }
 
 # A read of an event file: the first read on a connection shows the current event (the listener's starting point),
-# each later read moves the next queued event, if any, to current and shows it.
+# each later read the next event after the one that connection was last shown, if any, so every listener sees each;
+# the current event is the latest one shown on any connection.
 read_events() {
-    local reader="$run/readers/$1-$(echo "$SSH_CONNECTION" | cut -d ' ' -f 2)"
+    local reader="$run/readers/$1-$(echo "$SSH_CONNECTION" | cut -d ' ' -f 2)" current="$run/$1-current"
     (
         flock 9
         if [ -e "$reader" ]; then
-            next=$(ls "$run/$1-events" | head -1)
-            [ -z "$next" ] || mv "$run/$1-events/$next" "$run/$1-current"
+            next=$(ls "$run/$1-events" | awk -v shown="$(cat "$reader")" '$0 > shown' | head -1)
+            [ -z "$next" ] || echo "$next" > "$reader"
+            [[ "$next" > "$(cat "$current" 2>/dev/null)" ]] && echo "$next" > "$current"
         else
-            : > "$reader"
+            cat "$current" > "$reader" 2>/dev/null
         fi
-        cat "$run/$1-current" 2>/dev/null
+        shown=$(cat "$reader")
+        [ -z "$shown" ] || cat "$run/$1-events/$shown"
     ) 9> "$run/lock"
 }
 

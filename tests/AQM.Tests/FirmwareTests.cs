@@ -134,7 +134,7 @@ namespace AQM.Tests
             }
         }
 
-        [Fact(Skip = "Fails in some full runs (stays at \"Preparing to update\"); issue 11 is open for it")]
+        [Fact]
         public void UpdateTray_AlsFirmware_GoesThroughTheDeviceUpdateEvents()
         {
             using (var instrument = new StandInInstrument("8890", true))
@@ -151,7 +151,7 @@ namespace AQM.Tests
             }
         }
 
-        [Fact(Skip = "Fails in some full runs (the restore never arrives); issue 11 is open for it")]
+        [Fact(Skip = "Stalls in some runs: Mono's save dialog waits in ScrollWindow for an X event that does not come, and twice the restore did not arrive; issue 11 is open for it")]
         public void BackupAndRestore_RoundTripTheInstrumentData()
         {
             using (var instrument = new StandInInstrument("8890", true))
