@@ -151,7 +151,7 @@ namespace AQM.Tests
             }
         }
 
-        [Fact(Skip = "Stalls in some runs: Mono's save dialog waits in ScrollWindow for an X event that does not come, and twice the restore did not arrive; issue 11 is open for it")]
+        [Fact]
         public void BackupAndRestore_RoundTripTheInstrumentData()
         {
             using (var instrument = new StandInInstrument("8890", true))

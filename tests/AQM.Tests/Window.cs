@@ -111,15 +111,20 @@ namespace AQM.Tests
 
         public void Dispose()
         {
-            user.Dispose();
             try
             {
-                Form.Invoke((Action)Form.Close);
+                // As a user leaves: the connection first, so that the screen's event listeners stop, then the window.
+                Form.Invoke((Action)(() =>
+                {
+                    Controls(Form).OfType<Button>().FirstOrDefault(b => b.Name == "btnDisconnect" && b.Enabled)?.PerformClick();
+                    Form.Close();
+                }));
             }
             catch (Exception)
             {
                 // Closed already.
             }
+            user.Dispose();
         }
 
         private static IEnumerable<Control> Controls(Control parent)
