@@ -123,10 +123,16 @@ stage_package() {
     emit install "\"Type\":\"PackageStaged\",\"PackageName\":\"$name\""
 }
 
-# What the instrument does with the files an scp upload left in a folder.
+# The files of a folder with their change times (to the nanosecond) and sizes, to tell which files an upload wrote:
+# a file's timestamps move only once per clock tick, so a file written just after a mark may not look newer than it.
+listing() {
+    find "$1" -maxdepth 1 -type f -printf '%p %C@ %s\n' | sort
+}
+
+# What the instrument does with the files an scp upload left in a folder (those not listed the same before it).
 uploaded() {
     local dir="$1" f
-    for f in $(find "$(local_path "$dir")" -maxdepth 1 -type f -cnewer "$run/mark.$$"); do
+    for f in $(listing "$(local_path "$dir")" | comm -13 "$run/mark.$$" - | cut -d' ' -f1); do
         case "$dir/$(basename "$f")" in
             /instrument/resource/install/VerifyManifest) verify_manifest "$f" ;;
             /instrument/resource/install/Staged)
@@ -290,7 +296,7 @@ case "$cmd" in
     "scp -t "*|"scp -d -t "*)
         dir=$(echo "$cmd" | sed 's/^scp \(-[dt] \)*//' | tr -d '"')
         mkdir -p "$(local_path "$dir")"
-        : > "$run/mark.$$"
+        listing "$(local_path "$dir")" > "$run/mark.$$"
         scp -t -d "$(local_path "$dir")"
         status=$?
         uploaded "$dir"

@@ -151,7 +151,7 @@ namespace AQM.Tests
             }
         }
 
-        [Fact(Skip = "Fails in some full runs (the restore never arrives); issue 11 is open for it")]
+        [Fact]
         public void BackupAndRestore_RoundTripTheInstrumentData()
         {
             using (var instrument = new StandInInstrument("8890", true))
