@@ -15,6 +15,7 @@ namespace AQM.Tests
     internal sealed class Window : IDisposable
     {
         private readonly System.Threading.Timer user;
+        private readonly Thread ui;
 
         /// <summary>A screen the start shows, by its class name.</summary>
         public Window(string screen) : this(() => Screens.CreateForm(screen))
@@ -30,7 +31,7 @@ namespace AQM.Tests
         {
             var shown = new ManualResetEvent(false);
             Exception failure = null;
-            var ui = new Thread(() =>
+            ui = new Thread(() =>
             {
                 try
                 {
@@ -116,13 +117,27 @@ namespace AQM.Tests
                 // As a user leaves: the connection first, so that the screen's event listeners stop, then the window.
                 Form.Invoke((Action)(() =>
                 {
-                    Controls(Form).OfType<Button>().FirstOrDefault(b => b.Name == "btnDisconnect" && b.Enabled)?.PerformClick();
-                    Form.Close();
+                    try
+                    {
+                        Controls(Form).OfType<Button>().FirstOrDefault(b => b.Name == "btnDisconnect" && b.Enabled)?.PerformClick();
+                    }
+                    finally
+                    {
+                        Form.Close();
+                    }
                 }));
             }
             catch (Exception)
             {
                 // Closed already.
+            }
+            // The user answers what the screen still shows (a late message box) until its thread ends. A window thread
+            // left running takes X events that the next test's window waits for, and both stall; the loops of the PID
+            // screens' windows do not end when their form closes after a file dialog (under Mono), so they are aborted.
+            if (!ui.Join(5000))
+            {
+                ui.Abort();
+                ui.Join(5000);
             }
             user.Dispose();
         }
