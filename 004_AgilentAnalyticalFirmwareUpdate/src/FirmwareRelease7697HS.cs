@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Agilent.Analytical.AgSMFirmwareRelease;
 using Agilent.Analytical.Drivers.LanteNor;
 
@@ -114,7 +115,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             try
             {
-                using (LanteNorConnection sampler = OpenSampler())
+                UseSampler(sampler =>
                 {
                     MethodSetpoints method = saveMethod ? sampler.GetMethod(ActiveMethod, out uint methodRevision) : null;
                     UserConfiguration config = saveConfiguration ? sampler.GetUserConfiguration() : null;
@@ -130,7 +131,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     {
                         OnSaveHSConfiguration(new SaveHSConfigurationEventArgs(config));
                     }
-                }
+                });
                 return true;
             }
             catch (Exception e)
@@ -162,7 +163,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             try
             {
-                using (LanteNorConnection sampler = OpenSampler())
+                UseSampler(sampler =>
                 {
                     if (configuration != null)
                     {
@@ -172,7 +173,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     {
                         sampler.SetMethod(ActiveMethod, method);
                     }
-                }
+                });
                 return true;
             }
             catch (Exception e)
@@ -187,9 +188,26 @@ namespace Agilent.Analytical.FirmwareUpdate
             get { return new StorageObjectSelector() { Domain = StorageDomainSelector.ACTIVE, ID = 0 }; }
         }
 
-        private LanteNorConnection OpenSampler()
+        /// <summary>
+        /// Runs Work on a connection to the sampler's web service with no synchronization context.
+        /// The screens call from their UI thread, and under Mono the HTTP client continues on the
+        /// caller's context: the call would wait for the thread that waits for it until it timed out.
+        /// </summary>
+        private void UseSampler(Action<LanteNorConnection> work)
         {
-            return new LanteNorConnection(new InstrumentUriBase(IPAddress), PrivilegeLevel.OWNER);
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (LanteNorConnection sampler = new LanteNorConnection(new InstrumentUriBase(IPAddress), PrivilegeLevel.OWNER))
+                {
+                    work(sampler);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
