@@ -28,17 +28,31 @@ namespace GC78xx.Tests
                     // One UI thread for every screen, as in the start: under Mono a second thread's message loop
                     // does not get its BackgroundWorker completions.
                     var ready = new ManualResetEvent(false);
+                    Exception failure = null;
                     var thread = new Thread(() =>
                     {
-                        ui = new Control();
-                        IntPtr handle = ui.Handle;
+                        try
+                        {
+                            ui = new Control();
+                            IntPtr handle = ui.Handle;
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                            ui = null;
+                            ready.Set();
+                            return;
+                        }
                         ready.Set();
                         Application.Run();
                     });
                     thread.SetApartmentState(ApartmentState.STA);
                     thread.IsBackground = true;
                     thread.Start();
-                    ready.WaitOne();
+                    if (!ready.WaitOne(30000) || failure != null)
+                    {
+                        throw new InvalidOperationException("The UI thread did not start", failure);
+                    }
                 }
             }
             Form = (Form)ui.Invoke((Func<Form>)(() =>
