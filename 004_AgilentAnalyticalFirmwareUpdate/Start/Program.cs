@@ -5,7 +5,8 @@ namespace Agilent.Analytical.FirmwareUpdate.Start
 {
     /// <summary>
     /// Starts one of the firmware update screens in a window: FirmwareUpdateStart.exe NAME, NAME
-    /// being a screen's class name. With no name it lists the names.
+    /// being a screen's class name, or FirmwareUpdateStart.exe NAME ADDRESS for a PID view and the
+    /// address of its instrument. With no name it lists the names.
     /// </summary>
     public static class Program
     {
@@ -18,10 +19,23 @@ namespace Agilent.Analytical.FirmwareUpdate.Start
                 {
                     Console.WriteLine(name);
                 }
+                foreach (string name in Screens.PidViews)
+                {
+                    Console.WriteLine(name + " <address>");
+                }
                 return 0;
             }
 
-            Form form = Screens.CreateForm(args[0]);
+            Form form;
+            try
+            {
+                form = args.Length > 1 ? Screens.CreateForm(args[0], args[1]) : Screens.CreateForm(args[0]);
+            }
+            catch (InvalidOperationException e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return 1;
+            }
             if (form == null)
             {
                 Console.Error.WriteLine("No screen named " + args[0] + "; run without arguments for the list.");

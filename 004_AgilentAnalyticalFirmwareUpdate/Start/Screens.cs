@@ -15,6 +15,12 @@ namespace Agilent.Analytical.FirmwareUpdate.Start
     /// </summary>
     public static class Screens
     {
+        /// <summary>
+        /// The views of an AQM's PID terms. They take the connected release of their instrument, so each is started
+        /// with the instrument's address: FirmwareUpdateStart.exe NAME ADDRESS.
+        /// </summary>
+        public static readonly string[] PidViews = { "ConstantsPIDAQM", "ConstantsPID8860", "ConstantsPID9000" };
+
         public static IEnumerable<string> Names
         {
             get
@@ -36,13 +42,50 @@ namespace Agilent.Analytical.FirmwareUpdate.Start
             {
                 return null;
             }
+            return CreateWindow(name, () => (Control)Activator.CreateInstance(type));
+        }
 
+        /// <summary>
+        /// A window holding the PID view of the given class name for the instrument at the address, or null if there
+        /// is no such view. The view gets the release of its model (ConstantsPID8860: FirmwareRelease8860), connected
+        /// to the address; the window shows the view's status and errors on its status line and disconnects the
+        /// release when it closes.
+        /// </summary>
+        /// <exception cref="InvalidOperationException">The instrument did not connect.</exception>
+        public static Form CreateForm(string name, string address)
+        {
+            if (!PidViews.Contains(name))
+            {
+                return null;
+            }
+            Assembly library = typeof(DeviceControl).Assembly;
+            Type releaseType = library.GetType(typeof(FirmwareRelease).Namespace + ".FirmwareRelease" + name.Substring("ConstantsPID".Length));
+            FirmwareRelease release = (FirmwareRelease)Activator.CreateInstance(releaseType, address);
+            if (!release.Connect())
+            {
+                throw new InvalidOperationException("Unable to connect to " + address + ".");
+            }
+
+            Type viewType = library.GetType(typeof(Constants).Namespace + "." + name);
+            Constants view = null;
+            Form form = CreateWindow(name, () => view = (Constants)Activator.CreateInstance(viewType, release));
+            Label status = new Label { Name = "status", Dock = DockStyle.Bottom, AutoEllipsis = true };
+            form.Controls.Add(status);
+            form.Height += status.Height;
+            view.StatusUpdated += (sender, text) => status.Text = text;
+            view.ErrorOccurred += (sender, e) => status.Text = e.Message;
+            form.FormClosed += (sender, e) => release.Disconnect();
+            return form;
+        }
+
+        private static Form CreateWindow(string name, Func<Control> create)
+        {
             // Only a window's thread gets the UI's context. Under Mono a message box is a form, so one shown from a
             // socket callback would otherwise give that pool thread for good a context that posts to the UI thread,
             // and an await later run there (HttpWebRequest's) would wait for a UI thread that waits for it.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            Control screen = (Control)Activator.CreateInstance(type);
+            Control screen = create();
             Form form = new Form();
             form.Text = name;
             form.ClientSize = screen.Size;

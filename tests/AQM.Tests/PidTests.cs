@@ -2,14 +2,14 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.Analytical.FirmwareUpdate;
+using Agilent.Analytical.FirmwareUpdate.Start;
 using Xunit;
 
 namespace AQM.Tests
 {
     /// <summary>
-    /// PID terms (ConstantsPID8860 with its ImportedPIDView) on the stand-in. Nothing in 004 hosts these screens; here
-    /// they get the connected release of the instrument as their constructor asks.
+    /// PID terms (ConstantsPID8860 with its ImportedPIDView) on the stand-in, each view opened by the start for the
+    /// instrument's address.
     /// </summary>
     public sealed class PidTests
     {
@@ -26,11 +26,9 @@ namespace AQM.Tests
             File.WriteAllText(file, "<?xml version=\"1.0\"?><PID module=\"FID\"/>");
             using (var instrument = new StandInInstrument("8860", true))
             {
-                var release = new FirmwareRelease8860(instrument.Address);
-                Assert.True(release.Connect());
                 try
                 {
-                    using (var window = new Window(() => new ConstantsPID8860(release)))
+                    using (var window = new Window("ConstantsPID8860", instrument.Address))
                     {
                         DataGridViewRow fid = Row(window, 1);
                         window.Ui(() =>
@@ -49,6 +47,7 @@ namespace AQM.Tests
                         window.File = file;
                         window.Click(window.One<Button>("btnNewPidFile"));
                         window.WaitFor(() => File.Exists(instrument.PathOf("/instrument/resource/.utilities/pid_files/" + Path.GetFileName(file))), 30, "the uploaded file");
+                        window.WaitFor(() => window.One<Label>("status").Text != string.Empty, 30, "the upload's report on the status line");
                         window.Click(window.One<Button>("btnViewPIDFile"));
                         DataGridView imported = window.One<DataGridView>("dgvImportedPIDs");
                         window.WaitFor(() => imported.Rows.Count == 1, 30, "the imported file");
@@ -62,12 +61,19 @@ namespace AQM.Tests
                 }
                 finally
                 {
-                    release.Disconnect();
                     File.Delete(file);
                 }
             }
         }
-    
+
+        [Fact]
+        public void PidView_AnInstrumentThatDoesNotConnect_EndsWithAMessage()
+        {
+            // No stand-in runs on the address.
+            var failure = Assert.Throws<InvalidOperationException>(() => Screens.CreateForm("ConstantsPID8860", "127.0.0.88"));
+            Assert.Contains("127.0.0.88", failure.Message);
+        }
+
         [Fact]
         public void PidTerms_9000WithoutYocto_ApplyAFileThroughTheTroubleshootingCommands()
         {
@@ -80,17 +86,15 @@ namespace AQM.Tests
             string folder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Agilent Firmware Files", "pneumatic-eeprom")).FullName;
             using (var instrument = new StandInInstrument("9000", false))
             {
-                var release = new FirmwareRelease9000(instrument.Address);
-                Assert.True(release.Connect());
                 try
                 {
-                    using (var window = new Window(() => new ConstantsPID9000(release)))
+                    using (var window = new Window("ConstantsPID9000", instrument.Address))
                     {
                         window.File = file;
                         window.Click(window.One<Button>("btnNewPidFile"));
                         window.WaitFor(() => File.Exists(Path.Combine(folder, name + ".xml")), 30, "the file in the PC's PID folder");
                     }
-                    using (var window = new Window(() => new ConstantsPID9000(release)))
+                    using (var window = new Window("ConstantsPID9000", instrument.Address))
                     {
                         DataGridViewRow detector = Row(window, 2);
                         window.Ui(() =>
@@ -107,7 +111,6 @@ namespace AQM.Tests
                 }
                 finally
                 {
-                    release.Disconnect();
                     File.Delete(file);
                     File.Delete(Path.Combine(folder, name + ".xml"));
                 }

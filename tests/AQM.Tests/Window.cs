@@ -22,8 +22,8 @@ namespace AQM.Tests
         {
         }
 
-        /// <summary>A screen that needs a connected instrument, in a window like the start's.</summary>
-        public Window(Func<Control> screen) : this(() => new Form { ClientSize = new System.Drawing.Size(1000, 700), Controls = { screen() } })
+        /// <summary>A PID view the start shows for the instrument at the address.</summary>
+        public Window(string view, string address) : this(() => Screens.CreateForm(view, address))
         {
         }
 
