@@ -157,13 +157,11 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SaveMethodResponseArgs {
-        public uint Revision { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SaveSequenceResponseArgs {
-        public uint Revision { get; set; }
     }
 
     [Serializable]
@@ -334,7 +332,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
         public string PressureUnits { get; set; }
         public string TemperatureUnits { get; set; }
         public OnOffState TrayChiller { get; set; }
-        public GCInformation GC { get; set; }
 
         public string ToString(Formatting fmt, Encoding enc) {
             XmlSerializer serializer = new XmlSerializer(typeof(UserConfiguration));
@@ -368,47 +365,32 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class TransferLineInfo {
-        public string Type { get; set; }
-        public double InnerDiameter { get; set; }
-        public double Length { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class GCInformation {
-        public string Model { get; set; }
-        public string SerialNumber { get; set; }
-        public string Address { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class GCCommunicationInformation {
-        public string Address { get; set; }
-        public ushort Port { get; set; }
-        public OnOffState Enabled { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ZoneTemperatureValue {
-        public string Zone { get; set; }
-        public double Setpoint { get; set; }
-        public double Actual { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ValveArgs {
-        public string Valve { get; set; }
-        public OnOffState State { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class EventSubscriberInfo {
         public string TargetURI { get; set; }
-        public string OwnerName { get; set; }
         public EventSelector[] Select { get; set; }
     }
 
@@ -438,7 +420,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ZoneTestInputParameters {
         public string Zone { get; set; }
-        public double Setpoint { get; set; }
     }
 
     [Serializable]
@@ -466,15 +447,12 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class TestStatus {
-        public string Test { get; set; }
-        public string State { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class LogEntry {
         public DateTime Time { get; set; }
-        public uint Code { get; set; }
         public string Text { get; set; }
     }
 
@@ -505,102 +483,76 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SequenceElementSelector : StorageObjectSelector {
-        public ushort Position { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ElectromechanicalState {
-        public LEDStateType ReadyLED { get; set; }
-        public VFDRasterStateType Display { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class Diagnostics {
-        public string Text { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ActiveScheduleEnd {
-        public DateTime End { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class TimeValuePair {
-        public double Time { get; set; }
-        public double Value { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ZoneTestDataVariables {
-        public TimeValuePair[] Temperature { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class MoveDataTriple {
-        public int Time { get; set; }
-        public int Position { get; set; }
-        public int Current { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class RebootRequestArgs {
-        public bool ColdStart { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SetSequenceSuccessorRequestArgs {
-        public StorageObjectSelector Sequence { get; set; }
-        public StorageObjectSelector Successor { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SetSequenceVialProcessingOrderPolicyRequestArgs : StorageObjectSelector {
-        public VialProcessingOrderPolicySelector Policy { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SetValveStateRequestArgs {
-        public string Valve { get; set; }
-        public OnOffState State { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class MethodSetpointsIncrement {
-        public bool Enabled { get; set; }
-        public double Step { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class MethodSetpointsExternal {
-        public OnOffState StartOutput { get; set; }
-        public OnOffState ReadyInput { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class MethodSetpointsCarrier {
-        public double Flow { get; set; }
-        public double Pressure { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class MethodSetpointsBarcodeReader {
-        public OnOffState Enabled { get; set; }
-        public BarcodeSymbology Symbology { get; set; }
-        public bool UseChecksum { get; set; }
     }
 
     [Serializable]
@@ -637,35 +589,26 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ErrorDetail {
-        public uint Code { get; set; }
-        public string Text { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialSelector {
-        public byte VialID { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class StepperMotorStatus {
-        public string Motor { get; set; }
-        public int Position { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class DCMotorStatus {
-        public string Motor { get; set; }
-        public int Speed { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class APCStatus {
-        public string Channel { get; set; }
-        public double Pressure { get; set; }
     }
 
     // Event payloads
@@ -673,33 +616,26 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ActiveScheduleChangeEventArgs : EventArgs {
-        public uint Revision { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class ParameterIncrementedEventArgs : EventArgs {
-        public string Parameter { get; set; }
-        public string Value { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class PneumaticTestResultEventArgs : EventArgs {
-        public bool Passed { get; set; }
-        public string Detail { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class RackInsertEventArgs : EventArgs {
-        public byte Rack { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class RackRemoveEventArgs : EventArgs {
-        public byte Rack { get; set; }
     }
 
     [Serializable]
@@ -711,8 +647,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class SampleStatusChangeEventArgs : EventArgs {
-        public byte VialID { get; set; }
-        public VialProcessingState State { get; set; }
     }
 
     [Serializable]
@@ -749,7 +683,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class StatusChangeEventArgs : EventArgs {
-        public Status Status { get; set; }
     }
 
     [Serializable]
@@ -761,8 +694,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialDelayEventArgs : EventArgs {
-        public byte VialID { get; set; }
-        public uint Delay { get; set; }
     }
 
     [Serializable]
@@ -774,29 +705,21 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialNotFoundEventArgs : EventArgs {
-        public VialLocationSelector Location { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialProcessEventArgs : EventArgs {
-        public byte VialID { get; set; }
-        public VialProcessingState State { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialSkippedEventArgs : EventArgs {
-        public byte VialID { get; set; }
-        public string Reason { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = ContractNamespace.Value)]
     public class VialTransferEventArgs : EventArgs {
-        public byte VialID { get; set; }
-        public VialLocationSelector From { get; set; }
-        public VialLocationSelector To { get; set; }
     }
 
     [Serializable]
@@ -804,7 +727,6 @@ namespace Agilent.Analytical.Drivers.LanteNor {
     public class ZoneTestResultEventArgs : EventArgs {
         public string Zone { get; set; }
         public bool Passed { get; set; }
-        public ZoneTestDataVariables Data { get; set; }
     }
 
 }

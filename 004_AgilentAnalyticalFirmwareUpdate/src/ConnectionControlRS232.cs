@@ -80,6 +80,27 @@ namespace Agilent.Analytical.FirmwareUpdate
     }
 
     /// <summary>
+    /// RS232 connection to a 35900 A/D box.
+    /// </summary>
+    public class ConnectionControlRS232_35900 : ConnectionControlRS232
+    {
+        protected override bool ConnectToDevice()
+        {
+            if (base.ConnectToDevice() && (FirmwareControl as FirmwareRelease35900).ConnectRS232(COMPort, Baud))
+            {
+                return true;
+            }
+            UIUnlock();
+            return false;
+        }
+
+        protected override FirmwareRelease CreateRelease()
+        {
+            return new FirmwareRelease35900(string.Empty, 0);
+        }
+    }
+
+    /// <summary>
     /// RS232 connection to a G1888 headspace sampler.
     /// </summary>
     public class ConnectionControlRS232_G1888 : ConnectionControlRS232

@@ -170,7 +170,6 @@ namespace Agilent.Analytical.FirmwareUpdate
             var components = DeviceSettingComponents;
 
             components.Add(new DeviceSettingComponentSerialNumber78xx(this.DeviceConnection.FirmwareControl as FirmwareRelease78xxGC));
-            components.Add(new DeviceSettingComponentSystemDateAndTime(this.DeviceConnection.FirmwareControl));
 
             DeviceSettingComponents = components;
         }
@@ -188,7 +187,7 @@ namespace Agilent.Analytical.FirmwareUpdate
     {
         protected override ConnectionControl CreateConnectionControl()
         {
-            return new ConnectionControlTCP_35900(InstrumentType);
+            return new ConnectionControlRS232_35900();
         }
 
         /// <summary>

@@ -1,9 +1,10 @@
-// Stand-in for a 35900 A/D box on its network interface, as 004's FirmwareRelease35900 and
-// FirmwareConnectorSRecordTCP talk to it. TCP 23 is the terminal server: it takes the set-up lines (three
-// blank lines, buffer-packing, write-mode) and closes on "quit". TCP 9100 takes one command a line and
-// answers one line (syid, syip, sypg, syfl, sypi, syrs, avsp, bvsp); S-record lines sent raw between
-// "sypg initb" and "sypg free" are kept and checked. Serial number, firmware version, network settings and
-// the received S-records are state a test reads. Listens on the given loopback host only.
+// Stand-in for a 35900 A/D box on its network interface and its RS232 port, as 004's FirmwareRelease35900 and
+// FirmwareConnectorSRecordTCP/RS232 talk to it. TCP 23 is the terminal server: it takes the set-up lines (three
+// blank lines, buffer-packing, write-mode) and closes on "quit". TCP 9100, and a pseudo-terminal standing in for
+// the RS232 port, take one command a line and answer one line (syid, syip, sypg, syfl, sypi, syrs, avsp, bvsp);
+// S-record lines sent raw between "sypg initb" and "sypg free" are kept and checked. Serial number, firmware
+// version, network settings and the received S-records are state a test reads. Listens on the given loopback host
+// only. Mono's SerialPort opens the pseudo-terminal only with stubs/G1888/modemlines.c preloaded.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +14,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using SerialLine;
 
 namespace AD35900
 {
@@ -28,6 +30,8 @@ namespace AD35900
         private readonly List<string> commands = new List<string>();
         private readonly List<string> records = new List<string>();
         private bool streamOpen;
+        private FileStream serialLine;
+        private volatile bool disposed;
 
         public StandIn35900(string host)
         {
@@ -54,9 +58,6 @@ namespace AD35900
 
         public string NetworkStatus { get; set; } = "OK";
 
-        /// <summary>Non-zero: "syfl" answers this code whatever was received.</summary>
-        public int FlashError { get; set; }
-
         /// <summary>Times "syrs" was received.</summary>
         public int ResetCount { get; private set; }
 
@@ -70,11 +71,24 @@ namespace AD35900
         public void Start()
         {
             Listen(SetupPort, ServeSetup);
-            Listen(CommandPort, ServeCommands);
+            Listen(CommandPort, client => ServeCommands(client.GetStream()));
+        }
+
+        /// <summary>
+        /// Opens a pseudo-terminal pair and answers the commands on its master side; returns the path of the other
+        /// side, which the program opens as the box's COM port.
+        /// </summary>
+        public string OpenSerialLine()
+        {
+            serialLine = PseudoTerminal.Open(out string path);
+            new Thread(ServeSerialLine) { IsBackground = true }.Start();
+            return path;
         }
 
         public void Dispose()
         {
+            disposed = true;
+            serialLine?.Dispose();
             lock (sync)
             {
                 listeners.ForEach(l => l.Stop());
@@ -140,9 +154,27 @@ namespace AD35900
             }
         }
 
-        private void ServeCommands(TcpClient client)
+        /// <summary>
+        /// The serial line stays up while the program closes and opens its side; with that side closed, reading fails,
+        /// so the box waits and reads again.
+        /// </summary>
+        private void ServeSerialLine()
         {
-            NetworkStream stream = client.GetStream();
+            while (!disposed)
+            {
+                try
+                {
+                    ServeCommands(serialLine);
+                }
+                catch (Exception)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        private void ServeCommands(Stream stream)
+        {
             StreamReader reader = new StreamReader(stream, Encoding.ASCII);
             string line;
             while ((line = reader.ReadLine()) != null)
@@ -193,7 +225,7 @@ namespace AD35900
                     break;
                 case "syfl":
                     int rejected = records.Count(r => RecordData(r) == null);
-                    return "SYFL " + (FlashError != 0 ? FlashError : rejected);
+                    return "SYFL " + rejected;
                 case "sypi":
                     string header = records.Where(r => r.StartsWith("S0")).Select(RecordData).FirstOrDefault(d => d != null);
                     if (header != null)

@@ -12,9 +12,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
+using SerialLine;
 
 namespace G1888
 {
@@ -80,17 +80,7 @@ namespace G1888
         /// </summary>
         public string OpenSerialLine()
         {
-            serialLine = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-            int master = (int)serialLine.SafeFileHandle.DangerousGetHandle();
-            if (grantpt(master) != 0 || unlockpt(master) != 0)
-            {
-                throw new IOException("No pseudo-terminal available.");
-            }
-            byte[] termios = new byte[256];
-            tcgetattr(master, termios);
-            cfmakeraw(termios);
-            tcsetattr(master, 0, termios);
-            string path = Marshal.PtrToStringAnsi(ptsname(master));
+            serialLine = PseudoTerminal.Open(out string path);
             Run(ServeSerialLine);
             return path;
         }
@@ -343,23 +333,5 @@ namespace G1888
             }
             return bytes;
         }
-
-        [DllImport("libc", SetLastError = true)]
-        private static extern int grantpt(int fd);
-
-        [DllImport("libc", SetLastError = true)]
-        private static extern int unlockpt(int fd);
-
-        [DllImport("libc")]
-        private static extern IntPtr ptsname(int fd);
-
-        [DllImport("libc")]
-        private static extern int tcgetattr(int fd, byte[] termios);
-
-        [DllImport("libc")]
-        private static extern void cfmakeraw(byte[] termios);
-
-        [DllImport("libc")]
-        private static extern int tcsetattr(int fd, int when, byte[] termios);
     }
 }

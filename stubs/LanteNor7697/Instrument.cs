@@ -63,9 +63,6 @@ namespace LanteNor7697
                 m_counters[counter] = new CounterStatusElement { Counter = counter, Value = new CounterValue { Count = 0, CountSpecified = true } };
         }
 
-        /// <summary>The serial number, also settable through the service.</summary>
-        public string SerialNumber { get { return m_id.SN; } }
-
         /// <summary>Runs one service operation; a fault reaches the client as a SOAP fault.</summary>
         public object Invoke(string op, string key, object arg)
         {

@@ -5,11 +5,11 @@ using System.Collections;
 
 namespace NetFwTypeLib
 {
-    public enum NET_FW_SCOPE_ { NET_FW_SCOPE_ALL = 0, NET_FW_SCOPE_LOCAL_SUBNET = 1, NET_FW_SCOPE_CUSTOM = 2 }
+    public enum NET_FW_SCOPE_ { NET_FW_SCOPE_ALL = 0 }
 
-    public enum NET_FW_IP_PROTOCOL_ { NET_FW_IP_PROTOCOL_TCP = 6, NET_FW_IP_PROTOCOL_UDP = 17 }
+    public enum NET_FW_IP_PROTOCOL_ { NET_FW_IP_PROTOCOL_TCP = 6 }
 
-    public enum NET_FW_IP_VERSION_ { NET_FW_IP_VERSION_V4 = 0, NET_FW_IP_VERSION_V6 = 1, NET_FW_IP_VERSION_ANY = 2 }
+    public enum NET_FW_IP_VERSION_ { NET_FW_IP_VERSION_V4 = 0 }
 
     public interface INetFwMgr
     {

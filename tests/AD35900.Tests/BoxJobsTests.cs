@@ -130,11 +130,13 @@ namespace AD35900.Tests
         }
 
         [Fact]
-        public void Network_configuration_is_read_set_and_read_back()
+        public void Network_configuration_is_read_set_and_read_back_over_the_serial_line()
         {
-            box.Start();
+            string port = box.OpenSerialLine();
             Open("DeviceSettingsControl35900");
-            Find<ComboBox>("cb_ipAddress").Text = Host;
+            // The pseudo-terminal, as the port list would offer a real COM port.
+            Find<ComboBox>("cb_comPort").Items.Add(port);
+            Find<ComboBox>("cb_comPort").SelectedItem = port;
             Find<Button>("btnConnect").PerformClick();
 
             Assert.Equal("10.1.1.20", Find<TextBox>("tbIPAddress").Text);

@@ -192,34 +192,6 @@ namespace GC78xx.Tests
         }
 
         [Fact]
-        public void Settings78xx_ReadsSetsAndSyncsTheGcClock()
-        {
-            gc.Service.SetLocalClock(new LocalClockType { UTCTime = new DateTime(2030, 1, 2, 3, 4, 0, DateTimeKind.Utc), Offset = 60 });
-
-            using (ScreenHost host = Open("DeviceSettingsControl78xx", "cb_ipAddress", "btnConnect"))
-            {
-                host.WaitFor(() => host.All<DateTimePicker>().Any(d => d.Value.Year == 2030), 30, "the GC clock");
-                TimeZoneInfo zone = host.Ui(() => (TimeZoneInfo)host.Find<ComboBox>("cbGcTimezone").SelectedItem);
-                Assert.Equal(60, zone.BaseUtcOffset.TotalMinutes);
-                Assert.Equal(TimeZoneInfo.ConvertTimeFromUtc(new DateTime(2030, 1, 2, 3, 4, 0, DateTimeKind.Utc), zone), host.Find<DateTimePicker>("dtpGcDate").Value, TimeSpan.FromMinutes(1));
-
-                host.Post(() =>
-                {
-                    host.Find<DateTimePicker>("dtpGcDate").Value = new DateTime(2031, 5, 6, 7, 8, 0);
-                    host.Form.Controls.Find("gbTimeZone", true)[0].Controls.Find("btnSet", true).OfType<Button>().First().PerformClick();
-                });
-                ScreenHost.Wait(() => gc.Service.GetLocalClock(null).UTCTime.Year == 2031, 30, "the clock set");
-                Assert.Equal(TimeZoneInfo.ConvertTimeToUtc(new DateTime(2031, 5, 6, 7, 8, 0), zone), gc.Service.GetLocalClock(null).UTCTime, TimeSpan.FromMinutes(1));
-                Assert.Equal(60, gc.Service.GetLocalClock(null).Offset);
-
-                host.Click("btnSync");
-                ScreenHost.Wait(() => gc.Service.GetLocalClock(null).UTCTime.Year < 2031, 30, "the clock synced");
-                Assert.Equal(DateTime.UtcNow, gc.Service.GetLocalClock(null).UTCTime, TimeSpan.FromMinutes(1));
-                Assert.Equal((int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes, gc.Service.GetLocalClock(null).Offset);
-            }
-        }
-
-        [Fact]
         public void PidConstants_ScansTheSlotsWritesConstantsTagAndLabelAndClearsIt()
         {
             gc.Modules[0] = (int)PIDChannelValue.INLET_PP;

@@ -107,27 +107,20 @@ namespace LanteNor.Tests
             Assert.Equal("7697A", m_connection.GetFixedConfiguration().Model);
             m_connection.ResetUserConfiguration();
             Assert.Equal("psi", m_connection.GetUserConfiguration().PressureUnits);
-
-            m_connection.SetGCInformation(new GCInformation { Model = "GC-1" });
-            Assert.Equal("GC-1", m_connection.GetGCInformation().Model);
-            m_connection.SetGCCommunicationInformation(new GCCommunicationInformation { Port = 9100 });
-            Assert.Equal(9100, m_connection.GetGCCommunicationInformation().Port);
-            m_connection.SetTransferLineInfo(new TransferLineInfo { Length = 1.5 });
-            Assert.Equal(1.5, m_connection.GetTransferLineInfo().Length);
         }
 
         [Fact]
         public void MethodsByIdAndByName()
         {
             MethodUri byId = m_standIn.Uri.MethodUri(StorageDomainSelector.ACTIVE, 2);
-            MethodSetpoints setpoints = new MethodSetpoints { Carrier = new MethodSetpointsCarrier { Flow = 12.5 } };
+            MethodSetpoints setpoints = new MethodSetpoints { Oven = new MethodSetpointsOven { Temperature = 125 } };
             uint revision = m_connection.SetMethod(byId, setpoints);
             m_connection.SetMethodName(byId, "Residual Solvents");
 
             MethodUri byName = m_standIn.Uri.MethodUri(StorageDomainSelector.ACTIVE, "Residual Solvents");
             Assert.Equal(2, m_connection.GetMethodID(byName));
             uint read;
-            Assert.Equal(12.5, m_connection.GetMethod(byName, out read).Carrier.Flow);
+            Assert.Equal(125, m_connection.GetMethod(byName, out read).Oven.Temperature);
             Assert.Equal(revision, read);
             Assert.Equal("Residual Solvents", m_connection.GetMethodName(byId));
             Assert.Contains(m_connection.GetMethodCatalog(StorageDomainSelector.ACTIVE).NamedMethod, m => m.Name == "Residual Solvents" && m.ID == 2);
@@ -235,7 +228,7 @@ namespace LanteNor.Tests
             m_connection.EndTestEvent += (s, e) => ends.Handler(s, new LanteNorConnectionEventArgs<EventArgs>(e.Inner));
             m_connection.TestZoneEvent += zones.Handler;
             m_connection.SubscribeToTestEvents();
-            m_connection.StartZoneTest(m_connection.LicenseKey, new ZoneTestInputParameters { Zone = "OVEN", Setpoint = 80 });
+            m_connection.StartZoneTest(m_connection.LicenseKey, new ZoneTestInputParameters { Zone = "OVEN" });
             Assert.Equal("OVEN", zones.Next().Zone);
             Assert.NotNull(ends.Next());
 
@@ -254,7 +247,7 @@ namespace LanteNor.Tests
             Assert.Equal("t2", response.TransactionID);
 
             string key = m_connection.LicenseKey;
-            m_connection.Reboot(Xml(new RebootRequestArgs { ColdStart = true }));
+            m_connection.Reboot(Xml(new RebootRequestArgs()));
             Thread.Sleep(300);
             // The reboot dropped the licence; the next call licenses again and goes through.
             Assert.Equal("after", m_connection.Echo("after"));

@@ -35,16 +35,15 @@ namespace LanteNor.Tests
             string path = Path.GetTempFileName(), methodPath = Path.GetTempFileName();
             try
             {
-                UserConfiguration user = new UserConfiguration { PressureUnits = "kPa", TrayChiller = OnOffState.ON, GC = new GCInformation { Model = "GC-1" } };
+                UserConfiguration user = new UserConfiguration { PressureUnits = "kPa", TrayChiller = OnOffState.ON };
                 File.WriteAllText(path, user.ToString(Formatting.Indented, Encoding.Default));
                 UserConfiguration userBack = UserConfiguration.Parse(path);
                 Assert.Equal("kPa", userBack.PressureUnits);
                 Assert.Equal(OnOffState.ON, userBack.TrayChiller);
-                Assert.Equal("GC-1", userBack.GC.Model);
 
-                MethodSetpoints method = new MethodSetpoints { Carrier = new MethodSetpointsCarrier { Flow = 20 } };
+                MethodSetpoints method = new MethodSetpoints { Oven = new MethodSetpointsOven { Temperature = 80 } };
                 File.WriteAllText(methodPath, method.ToString(Formatting.Indented, Encoding.Default));
-                Assert.Equal(20, MethodSetpoints.Parse(methodPath).Carrier.Flow);
+                Assert.Equal(80, MethodSetpoints.Parse(methodPath).Oven.Temperature);
             }
             finally
             {

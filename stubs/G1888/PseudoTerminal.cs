@@ -1,0 +1,47 @@
+// Stand-in for an instrument's RS232 port: a pseudo-terminal pair in raw mode, whose master side a stand-in reads and
+// writes while the program opens the other side as its COM port (Mono's SerialPort does so only with modemlines.c
+// preloaded). The G1888 and 35900 stand-ins both compile this file.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace SerialLine
+{
+    internal static class PseudoTerminal
+    {
+        /// <summary>Opens a pair; returns its master side and gives the path of the other side.</summary>
+        public static FileStream Open(out string path)
+        {
+            FileStream master = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            int fd = (int)master.SafeFileHandle.DangerousGetHandle();
+            if (grantpt(fd) != 0 || unlockpt(fd) != 0)
+            {
+                throw new IOException("No pseudo-terminal available.");
+            }
+            byte[] termios = new byte[256];
+            tcgetattr(fd, termios);
+            cfmakeraw(termios);
+            tcsetattr(fd, 0, termios);
+            path = Marshal.PtrToStringAnsi(ptsname(fd));
+            return master;
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int grantpt(int fd);
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int unlockpt(int fd);
+
+        [DllImport("libc")]
+        private static extern IntPtr ptsname(int fd);
+
+        [DllImport("libc")]
+        private static extern int tcgetattr(int fd, byte[] termios);
+
+        [DllImport("libc")]
+        private static extern void cfmakeraw(byte[] termios);
+
+        [DllImport("libc")]
+        private static extern int tcsetattr(int fd, int when, byte[] termios);
+    }
+}
