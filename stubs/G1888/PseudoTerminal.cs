@@ -26,6 +26,22 @@ namespace SerialLine
             return master;
         }
 
+        /// <summary>
+        /// Links the name (a COM port name such as /dev/ttyUSB0, which Mono's SerialPort.GetPortNames lists) to the
+        /// path of the pair's other side, replacing what had that name.
+        /// </summary>
+        public static void Link(string path, string name)
+        {
+            File.Delete(name);
+            if (symlink(path, name) != 0)
+            {
+                throw new IOException("Cannot link " + name + " to " + path + ".");
+            }
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int symlink(string target, string name);
+
         [DllImport("libc", SetLastError = true)]
         private static extern int grantpt(int fd);
 
