@@ -3,7 +3,6 @@
 // pseudo-terminal linked under that name, which Mono's port list offers. It prints "ready" and stops when its
 // standard input closes.
 using System;
-using System.IO;
 using SerialLine;
 
 namespace AD35900
@@ -20,18 +19,7 @@ namespace AD35900
             using (var box = new StandIn35900(args[0]))
             {
                 box.Start();
-                if (args.Length > 1)
-                {
-                    PseudoTerminal.Link(box.OpenSerialLine(), args[1]);
-                }
-                Console.WriteLine("ready");
-                while (Console.In.ReadLine() != null)
-                {
-                }
-                if (args.Length > 1)
-                {
-                    File.Delete(args[1]);
-                }
+                PseudoTerminal.RunUntilInputEnds(box.OpenSerialLine, args.Length > 1 ? args[1] : null);
             }
             return 0;
         }

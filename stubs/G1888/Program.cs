@@ -3,7 +3,6 @@
 // on a pseudo-terminal linked under that name, which Mono's port list offers. It prints "ready" and stops when its
 // standard input closes.
 using System;
-using System.IO;
 using SerialLine;
 
 namespace G1888
@@ -20,18 +19,7 @@ namespace G1888
             using (var sampler = new StandInG1888(args[0]))
             {
                 sampler.Start();
-                if (args.Length > 1)
-                {
-                    PseudoTerminal.Link(sampler.OpenSerialLine(), args[1]);
-                }
-                Console.WriteLine("ready");
-                while (Console.In.ReadLine() != null)
-                {
-                }
-                if (args.Length > 1)
-                {
-                    File.Delete(args[1]);
-                }
+                PseudoTerminal.RunUntilInputEnds(sampler.OpenSerialLine, args.Length > 1 ? args[1] : null);
             }
             return 0;
         }

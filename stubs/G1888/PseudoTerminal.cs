@@ -39,6 +39,26 @@ namespace SerialLine
             }
         }
 
+        /// <summary>
+        /// The rest of a stand-in program's run: given a COM port name, links the stand-in's serial line under it; prints
+        /// "ready", waits until standard input ends and removes the link.
+        /// </summary>
+        public static void RunUntilInputEnds(Func<string> openSerialLine, string name)
+        {
+            if (name != null)
+            {
+                Link(openSerialLine(), name);
+            }
+            Console.WriteLine("ready");
+            while (Console.In.ReadLine() != null)
+            {
+            }
+            if (name != null)
+            {
+                File.Delete(name);
+            }
+        }
+
         [DllImport("libc", SetLastError = true)]
         private static extern int symlink(string target, string name);
 
