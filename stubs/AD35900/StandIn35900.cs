@@ -80,8 +80,7 @@ namespace AD35900
         /// </summary>
         public string OpenSerialLine()
         {
-            serialLine = PseudoTerminal.Open(out string path);
-            new Thread(ServeSerialLine) { IsBackground = true }.Start();
+            serialLine = PseudoTerminal.Open(out string path, ServeCommands, () => disposed);
             return path;
         }
 
@@ -150,25 +149,6 @@ namespace AD35900
                 if (line.Trim() == "quit")
                 {
                     return;
-                }
-            }
-        }
-
-        /// <summary>
-        /// The serial line stays up while the program closes and opens its side; with that side closed, reading fails,
-        /// so the box waits and reads again.
-        /// </summary>
-        private void ServeSerialLine()
-        {
-            while (!disposed)
-            {
-                try
-                {
-                    ServeCommands(serialLine);
-                }
-                catch (Exception)
-                {
-                    Thread.Sleep(100);
                 }
             }
         }

@@ -4,13 +4,19 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace SerialLine
 {
     internal static class PseudoTerminal
     {
-        /// <summary>Opens a pair; returns its master side and gives the path of the other side.</summary>
-        public static FileStream Open(out string path)
+        /// <summary>
+        /// Opens a pair and has serve answer on its master side, on a thread of its own, until the stand-in is disposed;
+        /// returns the master side and gives the path of the other side. The line stays up while the program closes and
+        /// opens its side (a reboot, a reconnection); with that side closed, reading fails, so serve is called again a
+        /// moment later.
+        /// </summary>
+        public static FileStream Open(out string path, Action<Stream> serve, Func<bool> disposed)
         {
             FileStream master = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             int fd = (int)master.SafeFileHandle.DangerousGetHandle();
@@ -23,6 +29,20 @@ namespace SerialLine
             cfmakeraw(termios);
             tcsetattr(fd, 0, termios);
             path = Marshal.PtrToStringAnsi(ptsname(fd));
+            new Thread(() =>
+            {
+                while (!disposed())
+                {
+                    try
+                    {
+                        serve(master);
+                    }
+                    catch (Exception)
+                    {
+                        Thread.Sleep(100);
+                    }
+                }
+            }) { IsBackground = true }.Start();
             return master;
         }
 

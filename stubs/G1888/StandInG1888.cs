@@ -80,8 +80,7 @@ namespace G1888
         /// </summary>
         public string OpenSerialLine()
         {
-            serialLine = PseudoTerminal.Open(out string path);
-            Run(ServeSerialLine);
+            serialLine = PseudoTerminal.Open(out string path, Serve, () => disposed);
             return path;
         }
 
@@ -132,25 +131,6 @@ namespace G1888
             catch (Exception)
             {
                 // Stopped by Dispose.
-            }
-        }
-
-        /// <summary>
-        /// A serial line stays up across a reboot; while no program holds the other side, reading fails, so the
-        /// stand-in waits and tries again.
-        /// </summary>
-        private void ServeSerialLine()
-        {
-            while (!disposed)
-            {
-                try
-                {
-                    Serve(serialLine);
-                }
-                catch (Exception)
-                {
-                    Thread.Sleep(100);
-                }
             }
         }
 
