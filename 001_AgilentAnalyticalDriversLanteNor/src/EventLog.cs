@@ -73,8 +73,15 @@ public class EventLog {
     public static EventLog Parse(string s)
     {
         XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        try
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
+        finally
+        {
+            reader.Close();
+        }
     }
 }
 
