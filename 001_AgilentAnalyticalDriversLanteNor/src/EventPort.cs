@@ -387,7 +387,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
               int len = Marshal.SizeOf(typeof(HTTP_SERVICE_CONFIG_URLACL_QUERY));
 
               IntPtr pQueryIn = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(HTTP_SERVICE_CONFIG_URLACL_QUERY)));
-              Marshal.StructureToPtr(query, pQueryIn, true);
+              Marshal.StructureToPtr(query, pQueryIn, false);
               // A zero-length first call gets error 122, insufficient buffer, and returns the
               // needed size in j2.
               IntPtr pQueryOut = Marshal.AllocCoTaskMem(0);
@@ -397,7 +397,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
               err = (int)HttpQueryServiceConfiguration(IntPtr.Zero, EventPort.HTTP_SERVICE_CONFIG_ID.HttpServiceConfigUrlAclInfo, pQueryIn, Marshal.SizeOf(query), pQueryOut, j2, out j2, IntPtr.Zero);
               if (122 == err)
               {
-                Marshal.ZeroFreeCoTaskMemUnicode(pQueryOut);
+                Marshal.FreeCoTaskMem(pQueryOut);
                 // The second call uses a buffer of the size reported by the first call.
                 pQueryOut = Marshal.AllocCoTaskMem(Convert.ToInt32((uint) j2));
                 err = (int)HttpQueryServiceConfiguration(IntPtr.Zero, EventPort.HTTP_SERVICE_CONFIG_ID.HttpServiceConfigUrlAclInfo, pQueryIn, Marshal.SizeOf(query), pQueryOut, j2, out j2, IntPtr.Zero);
