@@ -87,7 +87,14 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			// Ignoring DTDs means a document carrying a DOCTYPE is read rather than rejected, but
 			// its entities are not expanded.
 			rdr.DtdProcessing = System.Xml.DtdProcessing.Ignore;
-			return Parse(rdr);
+			try
+			{
+				return Parse(rdr);
+			}
+			finally
+			{
+				rdr.Close();
+			}
 		}
 	}
 
