@@ -74,7 +74,7 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 		/// anchored, so leading or trailing text is skipped rather than rejected. An id after '#'
 		/// and a name after '/' cannot both be present.
 		/// </summary>
-		static Regex m_pattern = new Regex(@"((?<scheme>[A-Za-z][A-Za-z0-9+-.]*)://)?(?<host>(([A-Za-z][A-Za-z0-9+-.]*)|([0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3})))(:(?<port>[0-9]+))?(/(?<domain>[A-Za-z]+))?((#(?<id>[0-9]+))|(/(?<name>[A-Za-z][A-Za-z0-9+-./]*)))?", RegexOptions.Compiled|RegexOptions.CultureInvariant);
+		static Regex m_pattern = new Regex(@"((?<scheme>[A-Za-z][A-Za-z0-9+-.]*)://)?(?<host>(([A-Za-z][A-Za-z0-9+-.]*)|([0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3})))(:(?<port>[0-9]+))?(/(?<domain>[A-Za-z_]+))?((#(?<id>[0-9]+))|(/(?<name>[A-Za-z][A-Za-z0-9+-./]*)))?", RegexOptions.Compiled|RegexOptions.CultureInvariant);
 
 		#endregion
 
@@ -573,14 +573,17 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 		{ }
 
 		/// <summary>
-		/// The vialID argument is not stored.
+		/// The vialID argument is stored as the location.
 		/// </summary>
 		public VialUri(
 			string s,
 			byte vialID
 			)
 			: base(s)
-		{ }
+		{
+			m_bHasID = true;
+			m_nID = vialID;
+		}
 
 		public VialUri(
 			Uri s
@@ -637,9 +640,9 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			: base(s)
 		{
 			try {
-				// This reads the property, which returns the initial default rather than the
-				// parsed m_domain text, so the domain in the string is not used here.
-				m_vialLocationDomain	= this.Domain;
+				// The implicit string conversion parses the domain text case-insensitively, and empty
+				// text keeps the initial default.  An unknown name throws from Enum.Parse.
+				m_vialLocationDomain	= m_domain;
 			}
 			catch (Exception e) {
 				throw new InstrumentUriFormatException("Invalid Vial Location Domain Selector", e);
