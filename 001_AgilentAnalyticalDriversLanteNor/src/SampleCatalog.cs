@@ -64,9 +64,11 @@ namespace Agilent.Analytical.Drivers.LanteNor
     /// </summary>
     public static SampleCatalog Parse(string s)
     {
-      XmlTextReader rdr = new XmlTextReader(s);
-      rdr.DtdProcessing = DtdProcessing.Prohibit;
-      return SampleCatalog.Parse(rdr);
+      using (XmlTextReader rdr = new XmlTextReader(s))
+      {
+        rdr.DtdProcessing = DtdProcessing.Prohibit;
+        return SampleCatalog.Parse(rdr);
+      }
     }
     SampleCatalogItem[] m_item;
   }
