@@ -68,9 +68,11 @@ namespace Agilent.Analytical.Drivers.LanteNor
     /// </summary>
     public static AbsoluteSchedule Parse(string s)
     {
-      XmlTextReader rdr = new XmlTextReader(s);
-      rdr.DtdProcessing = DtdProcessing.Prohibit;
-      return AbsoluteSchedule.Parse(rdr);
+      using (XmlTextReader rdr = new XmlTextReader(s))
+      {
+        rdr.DtdProcessing = DtdProcessing.Prohibit;
+        return AbsoluteSchedule.Parse(rdr);
+      }
     }
 
     AbsoluteScheduleElement[] m_elements;
@@ -136,9 +138,11 @@ namespace Agilent.Analytical.Drivers.LanteNor
     /// </summary>
     public static RelativeSchedule Parse(string s)
     {
-      XmlTextReader rdr = new XmlTextReader(s);
-      rdr.DtdProcessing = DtdProcessing.Prohibit;
-      return RelativeSchedule.Parse(rdr);
+      using (XmlTextReader rdr = new XmlTextReader(s))
+      {
+        rdr.DtdProcessing = DtdProcessing.Prohibit;
+        return RelativeSchedule.Parse(rdr);
+      }
     }
     RelativeScheduleElement[] m_elements;
     RelativeSequenceSystemState m_terminalState;
