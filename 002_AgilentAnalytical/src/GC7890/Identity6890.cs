@@ -96,9 +96,9 @@ namespace Agilent.Analytical.GC7890
 		{
 			// Any location other than 1 is treated as the front injector.
 			if (loc != 1) loc = 0;
-			// This assumes the ALS, the injector and its model are all present, because none are
-			// null-checked.
-			var injector = loc == 0 ? Configuration.GCConfiguration.Fixed.ALS.FrontInjector : Configuration.GCConfiguration.Fixed.ALS.BackInjector;
+			// A missing ALS, injector or injector model means no nano adapter is needed.
+			var injector = loc == 0 ? Configuration?.GCConfiguration?.Fixed?.ALS?.FrontInjector : Configuration?.GCConfiguration?.Fixed?.ALS?.BackInjector;
+			if (injector?.Model == null) return false;
 			return injector.Model.StartsWith("hp7673", StringComparison.CurrentCultureIgnoreCase) ||
 				injector.Model.StartsWith("G1513", StringComparison.CurrentCultureIgnoreCase);
 		}
