@@ -288,10 +288,10 @@ namespace Agilent.Analytical.OpenLab
             {
 
                 //for OSRC-2446 & OSRC-2633
-                int iPrefix = string.IsNullOrEmpty(DefaultPrefix) ? -1 : url.IndexOf(DefaultPrefix);
+                int iPrefix = string.IsNullOrEmpty(RoboHelp20Prefix) ? -1 : url.IndexOf(RoboHelp20Prefix);
                 // Success means a web request to the URL returned a response. For file URLs, that
                 // means the file exists.
-                valid = IsValidUrl(iPrefix < 0 ? url : url.Replace(DefaultPrefix, ""));
+                valid = IsValidUrl(iPrefix < 0 ? url : url.Replace(RoboHelp20Prefix, ""));
                 if (valid && iPrefix >= 0)
                     valid = IsValidUrl(url.Substring(0, iPrefix + 9));
 
