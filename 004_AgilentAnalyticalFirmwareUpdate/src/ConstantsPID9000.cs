@@ -327,6 +327,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                                         System.Threading.Thread.Sleep(20);
                                     }
                                 }
+                                if (!passed)
+                                {
+                                    onStatusUpdated("Unable to write all parameters...");
+                                }
                                 // The module label cell is blanked after a write, and LoadData
                                 // below refreshes it from the instrument.
                                 row.Cells[dgv.Columns.IndexOf(ModuleLabel)].Value = "";
@@ -561,7 +565,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 // GetPidTags and GetCFLabels. Part 0 belongs to the channel 1/2 row and part 1 to
                 // the channel 3 row.
                 string[] pcmTags = currentTag.Split('|');
-                string[] cpLabelTemp = cpLabel.Split('|');
+                string[] cpLabelTemp = (cpLabel ?? "|").Split('|');
 
                 newModules.Add(new PIDModule(moduleIndex, modulePosition + " - " + (!string.IsNullOrEmpty(cpLabelTemp[0]) ? cpLabelTemp[0] : Resource.PCMPressureOrFlow), Resource.PCMPressureOrFlow, pcmTags[0], files, PIDModuleChannels.One | PIDModuleChannels.Two, cpLabels[0]));
 
@@ -593,7 +597,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 }
 
                 string[] pcmTags = currentTag.Split('|');
-                string[] cpLabelTemp = cpLabel.Split('|');
+                string[] cpLabelTemp = (cpLabel ?? "||").Split('|');
                 if (apcName != null && apcName.Length >= 3)
                 {
                     newModules.Add(new PIDModule(moduleIndex, modulePosition + " - " + (!string.IsNullOrEmpty(cpLabelTemp[0]) ? cpLabelTemp[0] : apcName[0]), apcName[0], pcmTags[0], files, PIDModuleChannels.One, cpIds[0]));
@@ -712,7 +716,19 @@ namespace Agilent.Analytical.FirmwareUpdate
                                         {
                                             if (address.Attributes["offset"].Value == "0")
                                             {
-                                                PIDChannelValue module = (PIDChannelValue)System.Enum.Parse(typeof(PIDChannelValue), address.FirstChild.Value);
+                                                PIDChannelValue module;
+                                                try
+                                                {
+                                                    module = (PIDChannelValue)System.Enum.Parse(typeof(PIDChannelValue), address.FirstChild.Value);
+                                                }
+                                                catch (System.ArgumentException)
+                                                {
+                                                    break;
+                                                }
+                                                catch (System.OverflowException)
+                                                {
+                                                    break;
+                                                }
                                                 if (localizedPIDChannelValue.Display(module) == currentlyInstalledModule)
                                                 {
                                                     if (module == PIDChannelValue.INLET_SS || module == PIDChannelValue.INLET_SSZ)
@@ -937,6 +953,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                     if (int.TryParse(modules[(int)CPFLabelSlot.Slot4], out modId) && modId == (int)PIDChannelValue.AUX_APC)
                     {
                         results[(int)CPFLabelSlot.Slot4] = apc7to9_Labels[0] + "|" + apc7to9_Labels[1] + "|" + apc7to9_Labels[2];
+                    }
+                    if (int.TryParse(modules[(int)CPFLabelSlot.Slot7], out modId) && modId == (int)PIDChannelValue.AUX_APC)
+                    {
+                        results[(int)CPFLabelSlot.Slot7] = apc7to9_Labels[0] + "|" + apc7to9_Labels[1] + "|" + apc7to9_Labels[2];
                     }
                     if (int.TryParse(modules[(int)CPFLabelSlot.Slot5], out modId) && modId == (int)PIDChannelValue.AUX_APC)
                     {
