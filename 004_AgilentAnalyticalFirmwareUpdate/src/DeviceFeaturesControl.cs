@@ -88,6 +88,7 @@ namespace Agilent.Analytical.FirmwareUpdate {
 			foreach (DeviceSettingComponent component in this.DeviceSettingComponents) {
 				component.Unlock();
 			}
+			this.DeviceConnection.UIUnlock();
 		}
 
 		private delegate void LoadDeviceInfoOnUIThread();
