@@ -17,6 +17,10 @@ namespace Agilent.Analytical.FirmwareUpdate {
 		}
 
 		protected override void LoadDeviceInfo() {
+			if (this.InvokeRequired) {
+				this.Invoke(new System.Action(this.LoadDeviceInfo));
+				return;
+			}
 			base.LoadDeviceInfo();
 
 			_ = this.DeviceConnection.FirmwareControl.ConnectedDevice;
