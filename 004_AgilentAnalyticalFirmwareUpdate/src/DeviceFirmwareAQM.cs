@@ -415,7 +415,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 }
             }
 
-            StatusLabel = Resource.MethodAndConfigurationRestoreSuccessful;
+            StatusLabel = Resource.UnableToSaveMethodAndConfiguration;
 
             return false;
         }
@@ -560,8 +560,11 @@ namespace Agilent.Analytical.FirmwareUpdate
                         {
                             if (!string.IsNullOrEmpty(aqm.Headspace.Tray.Label))
                             {
-                                // A sub-row added on refresh takes the module's model as its name.
-                                headspace.SubComponentItems.Add(new FirmwareSubComponentItem(aqm.Headspace.Tray.Model, aqm.Headspace.Tray.Label));
+                                // A sub-row added on refresh takes the same name as one created with the row.
+                                trayComp = new FirmwareSubComponentItem(Resource.SampleTray, aqm.Headspace.Tray.Label);
+                                trayComp.Visible = headspace.AdvancedMode;
+                                headspace.SubComponentItems.Add(trayComp);
+                                ConstantsControl.Controls.Add(trayComp);
                             }
                         }
 
@@ -588,7 +591,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                         {
                             if (!string.IsNullOrEmpty(aqm.Headspace.BarcodeReader.Label))
                             {
-                                headspace.SubComponentItems.Add(new FirmwareSubComponentItem(aqm.Headspace.BarcodeReader.Model, aqm.Headspace.BarcodeReader.Label));
+                                barcodeComp = new FirmwareSubComponentItem(Resource.BarcodeReader, aqm.Headspace.BarcodeReader.Label);
+                                barcodeComp.Visible = headspace.AdvancedMode;
+                                headspace.SubComponentItems.Add(barcodeComp);
+                                ConstantsControl.Controls.Add(barcodeComp);
                             }
                         }
                     }
