@@ -147,6 +147,10 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             base.RefreshUI();
             Updateable68xxGCDevice deviceTyped = this.ConnectedDevice as Updateable68xxGCDevice;
+            if (this.cmbOvenConfig.Items.Count == 0)
+            {
+                this.cmbOvenConfig.Items.AddRange(this.OvenSettings);
+            }
             // Same number-to-name mapping as in the constructor.
             String refreshText = this.OvenSettings[deviceTyped.OvenConfiguration];
             if(!this.LoadedOvenConfiguration.Equals(refreshText))
