@@ -23,7 +23,10 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         public void WriteToStream(Stream stream)
         {
-            this.WriteToStream(XmlWriter.Create(stream));
+            using (XmlWriter writer = XmlWriter.Create(stream))
+            {
+                this.WriteToStream(writer);
+            }
         }
 
         public void WriteToStream(XmlWriter writer)
