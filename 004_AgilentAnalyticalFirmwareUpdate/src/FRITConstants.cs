@@ -166,8 +166,9 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         private void m_fritLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The as-cast yields null when the worker result is not a FritCopyResult.
-            FritCopyResult result = e.Result as FritCopyResult;
+            // Result is read only when the worker ended without an exception. The as-cast yields
+            // null otherwise, or when the worker result is not a FritCopyResult.
+            FritCopyResult result = e.Error == null ? e.Result as FritCopyResult : null;
 
             if (result != null)
             {
@@ -211,6 +212,12 @@ namespace Agilent.Analytical.FirmwareUpdate
             }
             else
             {
+                this.cmbFrontEPCType.Enabled = true;
+                this.cmbFrontEPCSerial.Enabled = true;
+                this.cmbBackEPCType.Enabled = true;
+                this.cmbBackEPCSerial.Enabled = true;
+                this.btnSetFrontEPCValues.Enabled = true;
+                this.btnSetBackEPCValues.Enabled = true;
                 this.SetError(lblConnectionError, this.btnConnect, m_resourceMgr.GetString("UnableToConnectToInstrument"));
             }
         }
@@ -305,8 +312,9 @@ namespace Agilent.Analytical.FirmwareUpdate
             {
                 DataSet obtainedFritData = (DataSet)e.Result;
                 this.m_gcFritDataSet = null;
-                // This set is what ReplaceFDetConfig and ReplaceBDetConfig later edit in place.
-                // Edits from uploads accumulate on it until the next connect replaces it.
+                // ReplaceFDetConfig and ReplaceBDetConfig later edit a copy of this set, which
+                // replaces it when the edit succeeds. Edits from uploads accumulate on it until the
+                // next connect replaces it.
                 this.m_gcFritDataSet = obtainedFritData;
 
                 this.OnConnected();
@@ -372,8 +380,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             DateTime endTime = DateTime.Now.AddSeconds(10);
             System.Collections.Generic.List<byte> contents = new System.Collections.Generic.List<byte>();
             // CheckPackageEnd finds "MANUF>" anywhere in the collected bytes, not only at the very
-            // end. ReadBytes pads each block with zero bytes, so the prompt is usually followed by
-            // zeros.
+            // end. Bytes that arrive after the prompt in the same read are collected as well.
             while (!CheckPackageEnd(contents.ToArray(), "MANUF>"))
             {
                 byte[] block = ReadBytes(1024);
@@ -383,9 +390,8 @@ namespace Agilent.Analytical.FirmwareUpdate
                 {
                     throw new IOException("Unable to read current frit data");
                 }
-                // Whole 1024-byte blocks are appended, padding included. The collected length is
-                // therefore always a multiple of 1024, e.g. 3072 after three reads, even when
-                // fewer bytes arrived.
+                // Each block holds only the bytes that arrived, so the collected length is the
+                // number of bytes received.
                 contents.AddRange(block);
             }
 
@@ -541,11 +547,11 @@ namespace Agilent.Analytical.FirmwareUpdate
                 try
                 {
                     bytes = new byte[bufferSize];
-                    // The return value of Read is ignored. The buffer always has bufferSize bytes,
-                    // and the tail stays zero when fewer arrive, so callers must not treat its
-                    // length as the byte count. After a caught exception the zeroed buffer is
+                    // The buffer is cut to the count that Read returns, so its length is the
+                    // number of bytes received. After a caught exception the zeroed buffer is
                     // still returned. Null comes back only when there is no connected stream.
-                    this.clientStream.Read(bytes, 0, bytes.Length);
+                    int count = this.clientStream.Read(bytes, 0, bytes.Length);
+                    Array.Resize(ref bytes, count);
                 }
                 catch (ArgumentException) { }
                 catch (ObjectDisposedException) { }
@@ -913,9 +919,28 @@ namespace Agilent.Analytical.FirmwareUpdate
                     // CrossRef table, where WeldmentSN equals the serial text.
                     FrontFritSet = this.m_fileFritDataSet.Tables["CrossRef"].Select("WeldmentSN ='" + this.cmbFrontEPCSerial.Text.Replace("'", "''") + "'");
 
-                    // Edits m_gcFritDataSet in place, and its return value is not used. It throws
+                    // Edits a copy of m_gcFritDataSet, and its return value is not used. It throws
                     // if the serial text is not an integer or if no block exists for the type.
-                    ReplaceFDetConfig(this.m_gcFritDataSet, FrontFritSet, this.cmbFrontEPCSerial.Text, this.cmbFrontEPCType.Text);
+                    // The copy replaces m_gcFritDataSet only when every row was replaced.
+                    DataSet editedFritSet = this.m_gcFritDataSet.Copy();
+                    try
+                    {
+                        ReplaceFDetConfig(editedFritSet, FrontFritSet, this.cmbFrontEPCSerial.Text, this.cmbFrontEPCType.Text);
+                    }
+                    catch (Exception)
+                    {
+                        this.btnLoadNewFritFile.Enabled = true;
+                        this.btnSetFrontEPCValues.Enabled = true;
+                        this.btnSetBackEPCValues.Enabled = true;
+                        this.cmbFritFiles.Enabled = true;
+                        this.cmbFrontEPCType.Enabled = true;
+                        this.cmbFrontEPCSerial.Enabled = true;
+                        this.cmbBackEPCType.Enabled = true;
+                        this.cmbBackEPCSerial.Enabled = true;
+                        this.SetError(lblFrontEPCError, this.btnSetFrontEPCValues, m_resourceMgr.GetString("FritUnableToUpload"));
+                        return;
+                    }
+                    this.m_gcFritDataSet = editedFritSet;
 
                     // The whole set is converted, both positions. The back half is sent as
                     // m_gcFritDataSet currently holds it.
@@ -960,9 +985,27 @@ namespace Agilent.Analytical.FirmwareUpdate
                     // table.
                     BackFritSet = this.m_fileFritDataSet.Tables["CrossRef"].Select("WeldmentSN ='" + this.cmbBackEPCSerial.Text.Replace("'", "''") + "'");
 
-                    // Edits the back rows of m_gcFritDataSet in place. The front half is sent as
-                    // currently held.
-                    ReplaceBDetConfig(this.m_gcFritDataSet, BackFritSet, this.cmbBackEPCSerial.Text, this.cmbBackEPCType.Text);
+                    // Edits the back rows of a copy of m_gcFritDataSet, which replaces it only when
+                    // every row was replaced. The front half is sent as currently held.
+                    DataSet editedFritSet = this.m_gcFritDataSet.Copy();
+                    try
+                    {
+                        ReplaceBDetConfig(editedFritSet, BackFritSet, this.cmbBackEPCSerial.Text, this.cmbBackEPCType.Text);
+                    }
+                    catch (Exception)
+                    {
+                        this.btnLoadNewFritFile.Enabled = true;
+                        this.btnSetFrontEPCValues.Enabled = true;
+                        this.btnSetBackEPCValues.Enabled = true;
+                        this.cmbFritFiles.Enabled = true;
+                        this.cmbFrontEPCType.Enabled = true;
+                        this.cmbFrontEPCSerial.Enabled = true;
+                        this.cmbBackEPCType.Enabled = true;
+                        this.cmbBackEPCSerial.Enabled = true;
+                        this.SetError(lblBackEPCError, this.btnSetBackEPCValues, m_resourceMgr.GetString("FritUnableToUpload"));
+                        return;
+                    }
+                    this.m_gcFritDataSet = editedFritSet;
 
                     GC newFritInfo = DataSet_To_GC(this.m_gcFritDataSet);
 
@@ -1855,48 +1898,46 @@ namespace Agilent.Analytical.FirmwareUpdate
                                     switch (chn)
                                     {
                                         case "ch1ZFPFuelH2":
-                                            // This FPD block converts without a format provider,
-                                            // so the current culture's number format applies to
-                                            // these cells.
-                                            fritInfo.FPD_f.Channel2.Spare.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["WeldmentSN"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_f.Channel1.H2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"]);
+                                            // This FPD block also converts with InvariantCulture.
+                                            fritInfo.FPD_f.Channel2.Spare.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["WeldmentSN"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel1.H2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch2ZFPAirAir":
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel2.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch3ZFPMugHe":
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.HeO2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch3ZFPMugN2":
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["frontTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["frontTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_f.Channel3.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["frontTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                     }
                                 }
@@ -2144,47 +2185,47 @@ namespace Agilent.Analytical.FirmwareUpdate
                                     switch (chn)
                                     {
                                         case "ch1ZFPFuelH2":
-                                            // As in the front FPD block, these conversions use the
-                                            // current culture.
-                                            fritInfo.FPD_b.Channel2.Spare.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["WeldmentSN"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_b.Channel1.H2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"]);
+                                            // As in the front FPD block, these conversions use
+                                            // InvariantCulture.
+                                            fritInfo.FPD_b.Channel2.Spare.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["WeldmentSN"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel1.H2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch2ZFPAirAir":
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel2.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch3ZFPMugHe":
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.HeO2.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                         case "ch3ZFPMugN2":
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"]);
-                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"]);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.A = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntA"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.B = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatB"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.C = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatC"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.D = Convert.ToSingle(fritDataset.Tables["backTable"].Rows[i]["FloatD"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MaxFlow = Convert.ToInt32(fritDataset.Tables["backTable"].Rows[i]["IntMaxFlow"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MaxFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMaxFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.MinFlowCal = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortMinFlowCal"], System.Globalization.CultureInfo.InvariantCulture);
+                                            fritInfo.FPD_b.Channel3.N2Air.Parameter.CalTemp = Convert.ToInt16(fritDataset.Tables["backTable"].Rows[i]["ShortTemp"], System.Globalization.CultureInfo.InvariantCulture);
                                             break;
                                     }
                                 }
@@ -2207,8 +2248,8 @@ namespace Agilent.Analytical.FirmwareUpdate
         /// <summary>
         /// Builds the two-table layout the rest of the class relies on: 11 columns and 22 rows per
         /// position, in tables named "frontTable" and "backTable". Columns are added without a
-        /// type, so they default to String. The numbers become text here and are parsed back in
-        /// DataSet_To_GC.
+        /// type, so they default to String. The numbers become InvariantCulture text here and are
+        /// parsed back in DataSet_To_GC.
         /// </summary>
         public static DataSet GC_To_DataSet(GC fritInfo)
         {
@@ -2307,8 +2348,8 @@ namespace Agilent.Analytical.FirmwareUpdate
             // row indices in DataSet_To_GC apply to both.
             for (int i = 0; i < 22; i++)
             {
-                td.Rows.Add(data[i]);
-                bd.Rows.Add(data[i + 22]);
+                td.Rows.Add(Array.ConvertAll(data[i], value => Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)));
+                bd.Rows.Add(Array.ConvertAll(data[i + 22], value => Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)));
             }
 
             ds.Tables.Add(td);
