@@ -44,6 +44,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 		/// </summary>
 		private FirmwareConnectorAsynchCommandParser m_commandParser = new FirmwareConnectorAsynchCommandParser();
 		private bool m_sendingData = false;
+		private volatile bool m_readPending = false;
 
 		#endregion
 
@@ -74,7 +75,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 		/// <value>
 		/// 	<c>true</c> if this instance is connected; otherwise, <c>false</c>.
 		/// </value>
-		public override bool IsConnected { get { return m_tcpClient.Connected; } }
+		public override bool IsConnected { get { var client = m_tcpClient; return client != null && client.Connected; } }
 
 		/// <summary>
 		/// Gets a value indicating whether [network listener thread is active].
@@ -272,7 +273,10 @@ namespace Agilent.Analytical.FirmwareUpdate
 			try
 			{
 				// True means the buffer was queued; the listener thread writes it later.
-				m_writeQueue.Enqueue(myBuffer);
+				lock ( m_writeQueue )
+				{
+					m_writeQueue.Enqueue(myBuffer);
+				}
 			}
 			catch
 			{
@@ -310,8 +314,9 @@ namespace Agilent.Analytical.FirmwareUpdate
 		/// </summary>
 		public void StartListenerThread()
 		{
-			// The thread is created once and started only if it is not already running.
-			if ( m_networkListenerThread == null )
+			// The stop flag is cleared, and a new thread is created and started when none is running.
+			m_closingReader = false;
+			if ( m_networkListenerThread == null || !m_networkListenerThread.IsAlive )
 				m_networkListenerThread = new Thread( networkListener );
 			if(!m_networkListenerThread.IsAlive)
 			{
@@ -391,10 +396,24 @@ namespace Agilent.Analytical.FirmwareUpdate
                         // call onReadFinished
                         if ( m_networkStream.DataAvailable && !m_closingReader)
                         {
-                            AsyncCallback  onFinish = new AsyncCallback( onReadFinished );
-                            // Completion runs in onReadFinished on a pool thread, which decodes
-                            // m_readBuffer and passes the text to the parser.
-                            m_networkStream.BeginRead( m_readBuffer, 0, m_readBuffer.Length, onFinish, m_networkStream );                            
+                            // A pending read chains the next one itself, so none is begun here;
+                            // writes still wait while data is waiting.
+                            if ( !m_readPending )
+                            {
+                                AsyncCallback  onFinish = new AsyncCallback( onReadFinished );
+                                // Completion runs in onReadFinished on a pool thread, which decodes
+                                // m_readBuffer and passes the text to the parser.
+                                m_readPending = true;
+                                try
+                                {
+                                    m_networkStream.BeginRead( m_readBuffer, 0, m_readBuffer.Length, onFinish, m_networkStream );
+                                }
+                                catch
+                                {
+                                    m_readPending = false;
+                                    throw;
+                                }
+                            }
                         }
                         else if ( WriteQueue.Count > 0 )
                         {
@@ -464,25 +483,37 @@ namespace Agilent.Analytical.FirmwareUpdate
                 int numBytes = m_networkStream.EndRead( ia );
                 readString += Encoding.ASCII.GetString( m_readBuffer, 0, numBytes );
                 m_trace.TraceEvent(TraceEventType.Information, 30, "Received string: " + readString.Trim().TrimEnd("\n".ToCharArray()));
-                // If more bytes are already waiting, the next read is chained before this chunk is
-                // parsed; both reads use m_readBuffer.
-                if ( m_networkStream.DataAvailable )	// verify there is not more data on the stream.
-                {
-                    m_networkStream.BeginRead( m_readBuffer, 0, m_readBuffer.Length, new AsyncCallback( onReadFinished ), m_networkStream );	
-                }
                 // sweep the reply for known values
+                string swept;
                 do
                 {
                     // Each Sweep call consumes one recognized message; repeat until only spaces,
-                    // CR and LF are left.
+                    // CR and LF are left, or Sweep recognizes nothing more.
+                    swept = readString;
                     readString = m_commandParser.Sweep( readString );
                     Thread.Sleep(100);
-                } while ( !readString.Replace( " ", "" ).Replace( "\n", "" ).Replace( "\r", "" ).Equals( "" ) );
+                } while ( readString != swept && !readString.Replace( " ", "" ).Replace( "\n", "" ).Replace( "\r", "" ).Equals( "" ) );
+                // Once this chunk is parsed, the next read is chained if more bytes are waiting;
+                // otherwise the listener may start the next read.
+                if ( m_networkStream.DataAvailable )	// verify there is not more data on the stream.
+                {
+                    m_networkStream.BeginRead( m_readBuffer, 0, m_readBuffer.Length, new AsyncCallback( onReadFinished ), m_networkStream );
+                }
+                else
+                {
+                    m_readPending = false;
+                }
             }
             catch(ObjectDisposedException e)
             {
-                // Only ObjectDisposedException is caught, as thrown when the stream is closed
-                // while a read is pending.
+                // ObjectDisposedException is thrown when the stream is closed while a read is
+                // pending.
+                m_readPending = false;
+                AgFirmwareUpdateEventLogger.LogError(e.Message);
+            }
+            catch(System.IO.IOException e)
+            {
+                m_readPending = false;
                 AgFirmwareUpdateEventLogger.LogError(e.Message);
             }
 		}
@@ -499,6 +530,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                 m_networkStream.EndWrite( ia );
             }
             catch ( ObjectDisposedException e)
+            {
+                AgFirmwareUpdateEventLogger.LogError(e.Message);
+            }
+            catch ( System.IO.IOException e)
             {
                 AgFirmwareUpdateEventLogger.LogError(e.Message);
             }
