@@ -476,6 +476,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 				m_updateTimeout = new System.Timers.Timer( 180000 );
 				m_updateTimeout.Elapsed += new ElapsedEventHandler( UpdateTimedOut );
 			}
+			m_updateTimeout.Stop();
 			m_updateTimeout.Start();
 		}
 
