@@ -211,6 +211,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     return true;
                 }
 
+                UserName = user;
                 return Connect();
             }
             catch (Exception e)
@@ -252,6 +253,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     return true;
                 }
 
+                UserName = user;
                 return Connect();
             }
             catch (Exception e)
@@ -283,6 +285,13 @@ namespace Agilent.Analytical.FirmwareUpdate
             finally
             {
                 m_shellStream = null;
+                if (m_sshClient != null)
+                {
+                    // Dispose waits for SSH.NET's listener thread, which also raises ErrorOccurred
+                    // and so may be running SSHErrorOccurred here, so it runs on a pool thread.
+                    SshClient client = m_sshClient;
+                    System.Threading.ThreadPool.QueueUserWorkItem(state => { try { client.Dispose(); } catch (Exception) { } });
+                }
                 m_sshClient = null;
             }
         }
