@@ -349,6 +349,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                     int filesExtracted = 0;
                     while ((tarEntry = tarInputStream.GetNextEntry()) != null)
                     {
+                        if (tarEntry.Name.StartsWith("./"))
+                        {
+                            tarEntry.Name = tarEntry.Name.Substring(2);
+                        }
                         if (filesToExtract.Contains(tarEntry.Name, StringComparer.OrdinalIgnoreCase))
                         {
                             string fileToExtract = tarEntry.Name;
@@ -361,10 +365,6 @@ namespace Agilent.Analytical.FirmwareUpdate
                                 }
                             }
 
-                            if (tarEntry.Name.StartsWith("./"))
-                            {
-                                tarEntry.Name = tarEntry.Name.Substring(2);
-                            }
                             if (fileToExtract.Equals(tarEntry.Name, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 var fileTokens = fileToExtract.Split(new string[] { "/", @"\" }, StringSplitOptions.RemoveEmptyEntries);
@@ -469,6 +469,14 @@ namespace Agilent.Analytical.FirmwareUpdate
                     }
                 }
                 OnErrorOccurred(new ErrorOccurredEventArgs(Resource.NetworkErrorTryAgain, ex));
+            }
+            catch (GZipException)
+            {
+                foreach (FileInfo file in extractedFiles)
+                {
+                    file.Delete();
+                }
+                throw;
             }
             catch (Exception ex)
             {
