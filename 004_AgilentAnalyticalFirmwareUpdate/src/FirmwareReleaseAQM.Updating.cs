@@ -2222,7 +2222,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             try
             {
-                string output = m_connection.SendCommand(@"/bin/date --date ""$(/ sbin / hwclock--show--utc)"" --utc +%Y").StandardOut.Trim();
+                string output = m_connection.SendCommand(@"/bin/date --date ""$(/sbin/hwclock --show --utc)"" --utc +%Y").StandardOut.Trim();
                 return Convert.ToInt32(output);
             }
             catch
