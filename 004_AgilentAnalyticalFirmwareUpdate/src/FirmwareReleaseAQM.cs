@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using Renci.SshNet;
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -354,8 +355,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         public bool RestoreDevice(string file)
         {
-            SendFile(file, "/home/system-install");
-            return true;
+            return SendFile(file, "/home/system-install");
         }
 
         /// <summary>
@@ -502,12 +502,12 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             try
             {
-                string date = manufacturingDate.ToString("MM/dd/yyyy");
+                string date = manufacturingDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 SshResponse response = SendCommand("/sbin/ManufacturingDate " + date);
                 if (response != null && response.StandardOut.Contains(date))
                 {
                     GatherSystemInformation();
-                    return date.Contains(m_device.ManufacturingDate.ToString("MM/dd/yyyy"));
+                    return date.Contains(m_device.ManufacturingDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
                 }
             }
             catch (Exception ex)
