@@ -125,7 +125,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             get
             {
-                return m_connection.IsConnected;
+                return m_connection != null && m_connection.IsConnected;
             }
         }
         public bool ManualRebootRequired
