@@ -454,6 +454,8 @@ namespace Agilent.Analytical.FirmwareUpdate
 				{
 					if (!ConfirmConnectedDevice())
 					{
+						m_firmware.Disconnect();
+						m_firmware = null;
 						Disconnect(Resource.InvalidDeviceSpecified);
 					}
 					else
