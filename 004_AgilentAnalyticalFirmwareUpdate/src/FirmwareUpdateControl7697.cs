@@ -146,9 +146,8 @@ namespace Agilent.Analytical.FirmwareUpdate
         }
 
         /// <summary>
-        /// Only a failed method save disconnects the device. The results of the configuration-only
-        /// and combined saves are ignored, so the update goes ahead after those even if nothing was
-        /// written.
+        /// A failed save of the method, the configuration, or both disconnects the device, so the
+        /// update does not go ahead when nothing was written.
         /// </summary>
         private void LocalSaveMethod(object Sender, SaveHSMethodEventArgs e)
         {
@@ -157,11 +156,13 @@ namespace Agilent.Analytical.FirmwareUpdate
         }
         private void LocalSaveConfig(object Sender, SaveHSConfigurationEventArgs e)
         {
-            SaveRestorableData(null, e.Configuration);
+            if (!SaveRestorableData(null, e.Configuration))
+                FirmwareFile.Disconnect();
         }
         private void LocalSaveMethodAndConfig(object Sender, SaveHSMethodAndConfigurationEventArgs e)
         {
-            SaveRestorableData(e.Method, e.Configuration);
+            if (!SaveRestorableData(e.Method, e.Configuration))
+                FirmwareFile.Disconnect();
         }
         /// <summary>
         /// Save events may arrive off the UI thread. Invoke blocks until the save has run, so the
