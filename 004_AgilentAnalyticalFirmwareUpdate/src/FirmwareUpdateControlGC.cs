@@ -135,7 +135,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 		private delegate void SaveMethodOnUIThread(object Sender, SaveGCDeviceMethodEventArgs e);
 
 		/// <summary>
-		/// A failed method save disconnects the release. The config-only and combined saves ignore
+		/// A failed method save or combined save disconnects the release. The config-only save ignores
 		/// the result.
 		/// </summary>
 		private void LocalSaveMethod(object Sender, SaveGCDeviceMethodEventArgs e)
@@ -157,7 +157,10 @@ namespace Agilent.Analytical.FirmwareUpdate
 
 		private void LocalSaveMethodAndConfig(object Sender, SaveGCDeviceMethodAndConfigurationEventArgs e)
 		{
-			this.SaveRestorableData(e.Method, e.Configuration);
+			if (this.SaveRestorableData(e.Method, e.Configuration) == false)
+			{
+				this.FirmwareFile.Disconnect();
+			}
 		}
 		/// <summary>
 		/// Invoke is synchronous, so the thread raising the event waits until the save has finished
