@@ -195,7 +195,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 {
                 }
             }
-            if (!string.IsNullOrEmpty(message))
+            if (!string.IsNullOrEmpty(message) && File.Exists(logFile.FullName))
             {
                 this.NewEntry(message, LogLevel.Info);
             }
