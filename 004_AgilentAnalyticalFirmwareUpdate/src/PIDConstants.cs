@@ -648,8 +648,8 @@ namespace Agilent.Analytical.FirmwareUpdate
           {
             case CPF_LABEL_ID.Title_F_Inlet:
               // Title labels are taken only for ids below 512. Higher ids get their label from the
-              // combined '|' assignments after the loop, which overwrite labels[0], [1], [3], [4]
-              // and [5] for 1024 and 1025.
+              // combined '|' assignments after the loop, which overwrite labels[0], [1], [3], [4],
+              // [5] and [6] for 1024 and 1025.
               if (int.TryParse(modules[0], out result) && result < 512)
                 labels[0] = label.Value;
               break;
@@ -776,6 +776,12 @@ namespace Agilent.Analytical.FirmwareUpdate
             result == 1024)
         {
           labels[3] = pcAuxLabels[0] + "|" + pcAuxLabels[1] + "|" + pcAuxLabels[2];
+        }
+
+        if (int.TryParse(modules[6], out result) &&
+            result == 1024)
+        {
+          labels[6] = pcAuxLabels[0] + "|" + pcAuxLabels[1] + "|" + pcAuxLabels[2];
         }
 
         if (int.TryParse(modules[4], out result) &&
@@ -1066,10 +1072,20 @@ namespace Agilent.Analytical.FirmwareUpdate
                   {
                     if (data.Attributes["offset"].Value == "0")
                     {
-                      // Each file must hold a PIDChannelValue name at address 0, offset 0.
-                      // Enum.Parse throws otherwise, and only DirectoryNotFoundException is caught
-                      // around this loop.
-                      PIDChannelValue pidType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), data.FirstChild.Value);
+                      // A file whose address 0, offset 0 value names no PIDChannelValue is skipped.
+                      PIDChannelValue pidType;
+                      try
+                      {
+                        pidType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), data.FirstChild.Value);
+                      }
+                      catch (ArgumentException)
+                      {
+                        break;
+                      }
+                      catch (OverflowException)
+                      {
+                        break;
+                      }
 
                       if (localizedPIDChannelValue.Display(pidType) == currentlyInstalledModule)
                       {
@@ -1507,6 +1523,8 @@ namespace Agilent.Analytical.FirmwareUpdate
                   if (availableVersionCell != null && availableVersionCell.Value != null)
                     availableModules = availableVersionCell.Value.ToString(); ;
                 }
+
+                lblStatus.Text = success ? rm.GetString("ValuesSet") : replyText;
 
                 // After writing, a non-empty tag becomes the Current column value, and both entry
                 // cells are cleared for the next edit.
