@@ -260,7 +260,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     }
                 }
             }
-            catch (SocketException ex)
+            catch (Exception ex) when (ex is SocketException || ex is System.IO.IOException || ex is PingException)
             {
                 onErrorOccurred(new ErrorOccurredEventArgs("Error occurred while listening for phone home message!", ex));
             }
