@@ -85,12 +85,12 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         /// <summary>
         /// Checks only the layout of the text, not whether its values match this cookie. Lines must
-        /// be separated by Environment.NewLine.
+        /// be separated by "\n" or "\r\n".
         /// </summary>
         public bool Compare(string foundCookie)
         {
-            Match m = Regex.Match(foundCookie, "ipaddr [0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}" + Environment.NewLine +
-                "port [0-9]+" + Environment.NewLine +
+            Match m = Regex.Match(foundCookie, "ipaddr [0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}" + "\\r?\\n" +
+                "port [0-9]+" + "\\r?\\n" +
                 "cookie [-a-zA-Z0-9_:]*");
             return m.Success;
         }
