@@ -10,11 +10,11 @@ namespace Agilent.Analytical.FirmwareUpdate
     public class VersionIdentifier
     {
         /// <summary>
-        /// The digits must follow either an uppercase letter and a dot (the revision) or one
-        /// letter, underscore, dot or space. So "A.01.02.03" gives A/1/2/3, "v1.2" gives 0/1/2, and
-        /// "1.2.3" matches from its first dot, giving 0/2/3.
+        /// The digits must follow either an uppercase letter and a dot (the revision), one
+        /// letter, underscore, dot or space, or the start of the text. So "A.01.02.03" gives
+        /// A/1/2/3, "v1.2" gives 0/1/2, and "1.2.3" gives 0/1/2/3.
         /// </summary>
-        private static Regex versionRegex = new Regex(@"((?<revision>[A-Z])\.|[A-Za-z_. ])(?<major>\d{1,3})(\.|_)(?<minor>\d{1,3})(?:(\.|_)(?<build>\d{1,3})){0,1}");
+        private static Regex versionRegex = new Regex(@"((?<revision>[A-Z])\.|[A-Za-z_. ]|^)(?<major>\d{1,3})(\.|_)(?<minor>\d{1,3})(?:(\.|_)(?<build>\d{1,3})){0,1}");
         private string m_originalVersion = "";
         /// <summary>
         /// '0' sorts below every uppercase letter. A lettered version is therefore newer than any
