@@ -861,7 +861,7 @@ namespace Agilent.Analytical.UIShared {
                     if (m_client.Equals(chart.Series[i].Tag)) {
                         s = chart.Series[i];
                         //erase curves with same client:
-                        for (int j = 1; j < m_maxCurves; j++) {
+                        for (int j = 1; j < m_maxCurves && 1 < i; j++) {
                             // The pre-decrement walks back one series per pass. After a RemoveAt,
                             // i points at the next series to check.
                             if (m_client.Equals(chart.Series[--i].Tag))
