@@ -654,7 +654,8 @@ namespace App.Items {
                             try {
                                 count = entry.Source.Read(buffer, 0, buffer.Length);
                             }
-                            catch (Exception) {
+                            catch (Exception ex) {
+                                throw new SessionException(ex);
                             }
                             // A negative count ends this pass without sending.
                             if (count < 0) {
@@ -711,6 +712,10 @@ namespace App.Items {
                     base.Step = 0;
                 }
             } while (!Asynchronous);
+            if (uploadQueue != null && (base.Session.IsClosed() || IsChannelClosed())) {
+                CloseQueuedSources();
+                uploadQueue.Clear();
+            }
             bool wasAsync = Asynchronous;
             SessionException error = LastError;
             if (IsChannelClosed()) {
@@ -728,6 +733,18 @@ namespace App.Items {
         }
 
         private DirectoryEntryList uploadQueue = null;
+
+        private void CloseQueuedSources() {
+            for (int index = 0; index < uploadQueue.ItemCount(); index++) {
+                ChannelOptions queued = (ChannelOptions)uploadQueue.ItemAt(index);
+                if (queued.IsHidden && queued.Source != null) {
+                    try {
+                        queued.Source.Close();
+                    }
+                    catch (System.IO.IOException) {}
+                }
+            }
+        }
 
         /// <summary>
         /// Queues matching files under localDirectory and, when recursive, each subfolder between a
@@ -812,6 +829,7 @@ namespace App.Items {
                 catch (System.IO.IOException ex) {
                     string message = "Cannot open LocalFile: " + SessionException.Describe(ex);
                     base.Session.RaiseError(base.RequestId, 303, message);
+                    return;
                 }
                 ChannelOptions entry = new ChannelOptions();
                 entry.Source = input;
@@ -955,6 +973,11 @@ namespace App.Items {
                     lock (SyncRoot) {
                         if (outputStream != null) {
                             outputStream.Write(data, 0, count);
+                        }
+                        if (count < data.Length) {
+                            byte[] rest = new byte[data.Length - count];
+                            Array.Copy(data, count, rest, 0, rest.Length);
+                            inputBuffer.Append(rest);
                         }
                     }
                     data = StringUtil.CopyRange(data, 0, count);
