@@ -220,7 +220,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 				break;
 			}
 		}
-		while (base.d);
+		while (!base.d && base.e != 0);
 		// When d is false the error is thrown to the caller instead of only being reported.
 		if (!base.d && bci != null) throw bci;
 		return base.A;
