@@ -111,7 +111,7 @@ internal class SessionChannel : ChannelState {
 			exitSignalMessage = s.At("UTF-8");
 			s.l();
 		}
-		else if (this.V.Pg() == true && o.Equals("keepalive@openssh.com") == true) {
+		else if (this.V != null && this.V.Pg() == true && o.Equals("keepalive@openssh.com") == true) {
 			ab[0] = false;
 			return;
 		}
