@@ -407,7 +407,7 @@ namespace App.Items
 			DirectoryEntryList expired = new DirectoryEntryList();
 			do
 			{
-				IEnumerator keys = CollectionHelper.GetKeyEnumerator(this.handleCache);
+				IEnumerator keys = new ArrayList(this.handleCache.Keys).GetEnumerator();
 				while (keys.MoveNext())
 				{
 					string key = (string)keys.Current;
@@ -1415,7 +1415,7 @@ namespace App.Items
 						packet = SftpPacketFactory.Create(14);
 						packet.WriteString(request.Target, Connection().GetEncoding());
 						packet.WriteInt32(0);
-						if (maxVersion >= 4)
+						if (negotiatedVersion >= 4)
 						{
 							packet.WriteType(2);
 						}
@@ -2007,8 +2007,9 @@ namespace App.Items
 									{
 										target.Write(data);
 									}
-								} catch (System.IO.IOException) 
+								} catch (System.IO.IOException e) 
 								{
+									throw new SessionException(e);
 								}
 							}
 							int percent;
@@ -2305,8 +2306,9 @@ namespace App.Items
 								request.Offset += read;
 								request.BytesSent += read;
 
-							} catch(System.IO.IOException)
+							} catch(System.IO.IOException e)
 							{
+								throw new SessionException(e);
 							}
 						}
 
@@ -2415,7 +2417,7 @@ namespace App.Items
 			{
 				request.Close();
 
-				base.Owner.OnEndTransfer(request.Id, 1, request.LocalPath, request.FileName, request.Path);
+				base.Owner.OnEndTransfer(request.Id, 0, request.LocalPath, request.FileName, request.Path);
 
 				if (!StringUtil.IsNullOrEmpty(request.Id))
 				{
