@@ -565,7 +565,7 @@ namespace ugc_fwupdate_cli.Services
         {
             // Any exception during connect yields false, and the connection is closed before
             // returning.
-            using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+            using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
             {
                 try
                 {
@@ -593,7 +593,7 @@ namespace ugc_fwupdate_cli.Services
             CommandResult result = new CommandResult();
             result.ResultCode = (int)ResultCode.OK;
             MicroGC990VersionInfo microGCVersionInfo = null;
-            using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+            using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
             {
                 try
                 {
@@ -642,7 +642,7 @@ namespace ugc_fwupdate_cli.Services
             // Unlike the overload taking a client, this opens its own connection and leaves
             // IsInRecoveryMode untouched. Connect failures propagate; failures after connecting
             // return null instead of true or false.
-            using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+            using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
             {
                 bool? result = null;
                 connect.Connect();
@@ -764,7 +764,7 @@ namespace ugc_fwupdate_cli.Services
             this.PrintAndLog("Start to upload firmware", true);
             // Copies over SCP with the same key to FirmwareFileTargetPath. Exceptions reach
             // InstallFirmwareToGc, which turns them into ERROR.
-            using (var connect = new ScpClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+            using (var connect = new ScpClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
             {
                 connect.Connect();
                 connect.Upload(new FileInfo(this.FirmwareFileSourcePath), FirmwareFileTargetPath);
@@ -853,7 +853,7 @@ namespace ugc_fwupdate_cli.Services
 
             try
             {
-                using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+                using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
                 {
                     connect.Connect();
                     this.StatusUpdate?.Invoke(this, "Check if GC is already in Recovery mode");
@@ -911,7 +911,7 @@ namespace ugc_fwupdate_cli.Services
                 }
 
                 // Fresh connection; the first one was closed before the reboot wait.
-                using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+                using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
                 {
                     connect.Connect();
 
@@ -964,7 +964,7 @@ namespace ugc_fwupdate_cli.Services
             bool updateResult = false;
             try
             {
-                using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+                using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
                 {
                     connect.Connect();
                     this.StatusUpdate?.Invoke(this, "Start to install firmware...This will take a few minutes.");
@@ -978,7 +978,7 @@ namespace ugc_fwupdate_cli.Services
 
                 // The reboot to normal uses its own connection and runs whether or not the install
                 // succeeded.
-                using (var connect = new SshClient(this.HostIp, this.UserName, this.PrivateKeyFileArray))
+                using (var connect = new SshClient(this.HostIp, this.Port, this.UserName, this.PrivateKeyFileArray))
                 {
                     connect.Connect();
                     if (this.Reboot)
