@@ -50,7 +50,7 @@ namespace ugc_fwupdate_cli.Utility
 
                 if (attribs == null)
                 {
-                    break;
+                    continue;
                 }
 
                 // Get the key attribute from the 'add node'
