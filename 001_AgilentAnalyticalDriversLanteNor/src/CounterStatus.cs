@@ -72,9 +72,11 @@ public class CounterStatus {
     /// </summary>
     public static CounterStatus Parse(string s)
     {
-        XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        using (XmlTextReader reader = new XmlTextReader(s))
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
     }
 }
 

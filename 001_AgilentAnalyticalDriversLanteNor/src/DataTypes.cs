@@ -356,9 +356,10 @@ namespace Agilent.Analytical.Drivers.LanteNor {
         /// Loads from a URL or path, like the other types' Parse(string).
         /// </summary>
         public static UserConfiguration Parse(string s) {
-            XmlTextReader rdr = new XmlTextReader(s);
-            rdr.DtdProcessing = DtdProcessing.Ignore;
-            return Parse(rdr);
+            using (XmlTextReader rdr = new XmlTextReader(s)) {
+                rdr.DtdProcessing = DtdProcessing.Ignore;
+                return Parse(rdr);
+            }
         }
     }
 

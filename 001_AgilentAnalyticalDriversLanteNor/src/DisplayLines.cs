@@ -57,9 +57,11 @@ public class DisplayLines {
 
     public static DisplayLines Parse(string s)
     {
-        XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        using (XmlTextReader reader = new XmlTextReader(s))
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
     }
 
     [System.Xml.Serialization.XmlArrayItemAttribute("Line", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]

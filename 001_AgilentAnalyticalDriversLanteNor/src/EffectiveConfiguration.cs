@@ -50,9 +50,11 @@ public class EffectiveConfiguration {
 
     public static EffectiveConfiguration Parse(string s)
     {
-        XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        using (XmlTextReader reader = new XmlTextReader(s))
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
     }
 
     [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]

@@ -70,9 +70,11 @@ public class EventSubscribers {
     /// </summary>
     public static EventSubscribers Parse(string s)
     {
-        XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        using (XmlTextReader reader = new XmlTextReader(s))
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
     }
 }
 

@@ -56,9 +56,11 @@ public class FixedConfiguration {
 
     public static FixedConfiguration Parse(string s)
     {
-        XmlTextReader reader = new XmlTextReader(s);
-        reader.DtdProcessing = DtdProcessing.Ignore;
-        return Parse(reader);
+        using (XmlTextReader reader = new XmlTextReader(s))
+        {
+            reader.DtdProcessing = DtdProcessing.Ignore;
+            return Parse(reader);
+        }
     }
 
     [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]

@@ -708,9 +708,11 @@ namespace Agilent.Analytical.Drivers.LanteNor
         }
         public static SampleStatus Parse(string s)
         {
-            XmlTextReader rdr = new XmlTextReader(s);
-            rdr.DtdProcessing = DtdProcessing.Prohibit;
-            return (Parse(rdr));
+            using (XmlTextReader rdr = new XmlTextReader(s))
+            {
+                rdr.DtdProcessing = DtdProcessing.Prohibit;
+                return (Parse(rdr));
+            }
         }
     }
 

@@ -138,9 +138,11 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 		/// </summary>
 		public static MaintenanceLog Parse(String s)
 		{
-			XmlTextReader rdr = new XmlTextReader(s);
-			rdr.DtdProcessing = DtdProcessing.Ignore;
-			return Parse(rdr);
+			using (XmlTextReader rdr = new XmlTextReader(s))
+			{
+				rdr.DtdProcessing = DtdProcessing.Ignore;
+				return Parse(rdr);
+			}
 		}
 	}
 	#endregion
@@ -229,9 +231,11 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 		/// </summary>
 		public static MethodCatalog Parse(String s)
 		{
-			XmlTextReader rdr = new XmlTextReader(s);
-			rdr.DtdProcessing = DtdProcessing.Ignore;
-			return Parse(rdr);
+			using (XmlTextReader rdr = new XmlTextReader(s))
+			{
+				rdr.DtdProcessing = DtdProcessing.Ignore;
+				return Parse(rdr);
+			}
 		}
 	}
 	#endregion
@@ -397,9 +401,11 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 		/// </summary>
 		public static MethodSetpoints Parse(String s)
 		{
-			XmlTextReader rdr = new XmlTextReader(s);
-			rdr.DtdProcessing = DtdProcessing.Ignore;
-			return Parse(rdr);
+			using (XmlTextReader rdr = new XmlTextReader(s))
+			{
+				rdr.DtdProcessing = DtdProcessing.Ignore;
+				return Parse(rdr);
+			}
 		}
 
 		/// <summary>
