@@ -26,6 +26,12 @@ namespace LanteNor.Tests
 
             Assert.Throws<InstrumentUriFormatException>(() => new StorageUri("http://127.0.0.1/ACTIVE/Name"));
             Assert.Throws<InstrumentUriFormatException>(() => new StorageUri("http://127.0.0.1/NOSUCH#1"));
+
+            Assert.Equal(12, new VialUri("127.0.0.1/Vial", 12).Location);
+            VialLocationUri oven = new VialLocationUri("http://127.0.0.1:9110/OVEN#3");
+            Assert.Equal(VialLocationDomainSelector.OVEN, oven.Domain.Value);
+            Assert.Equal(3, oven.Location);
+            Assert.Equal(VialLocationDomainSelector.BAR_CODE_READER, new VialLocationUri("127.0.0.1/bar_code_reader#4").Domain.Value);
         }
 
         [Fact]
@@ -40,6 +46,8 @@ namespace LanteNor.Tests
                 UserConfiguration userBack = UserConfiguration.Parse(path);
                 Assert.Equal("kPa", userBack.PressureUnits);
                 Assert.Equal(OnOffState.ON, userBack.TrayChiller);
+                // The file that was read can be saved again.
+                File.WriteAllText(path, userBack.ToString(Formatting.Indented, Encoding.Default));
 
                 MethodSetpoints method = new MethodSetpoints { Oven = new MethodSetpointsOven { Temperature = 80 } };
                 File.WriteAllText(methodPath, method.ToString(Formatting.Indented, Encoding.Default));
