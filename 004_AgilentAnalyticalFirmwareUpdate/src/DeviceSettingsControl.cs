@@ -95,6 +95,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         {
             foreach (DeviceSettingComponent component in DeviceSettingComponents)
                 component.Unlock();
+            this.DeviceConnection.UIUnlock();
         }
 
         private delegate void LoadDeviceInfoOnUIThread();
