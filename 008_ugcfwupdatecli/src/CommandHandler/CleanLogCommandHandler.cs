@@ -15,6 +15,7 @@ namespace ugc_fwupdate_cli.CommandHandler
             var service = new ugc_clean_log_cliservice()
             {
                 HostIp = values["ip"],
+                Port = int.TryParse(values["port"], out int port) ? port : 22,
                 UserName = values["user"],
                 PrivateKeyFileArray = AppConfigHelper.GetPrivateKey()
             };

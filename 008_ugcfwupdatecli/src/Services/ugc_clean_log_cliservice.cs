@@ -26,7 +26,7 @@ namespace ugc_fwupdate_cli.Services
         {
             try
             {
-                using (var connect = new SshClient(HostIp, UserName, PrivateKeyFileArray))
+                using (var connect = new SshClient(HostIp, Port, UserName, PrivateKeyFileArray))
                 {
                     connect.Connect();
                     SendCleanLogCommand(connect);
