@@ -107,6 +107,21 @@ namespace RampGraph.Tests
         }
 
         [Fact]
+        public void RampClient_WithVelocityCurves_IsRedrawnWhenItHoldsTheFirstSeries()
+        {
+            typeof(Agilent.Analytical.UIShared.RampGraph).GetField("m_maxCurves", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(graph, 3);
+            RampProgram program = new RampProgram { InitialValue = 10, PostRunValue = 30, Ramp = new[] { new RampLine { Rate = 2, Next = 100 } } };
+            Client aux = new Client("Aux");
+            aux.Redraw = () => graph.SetOtherRamp(program, UnitsTypes.Pressure);
+            graph.Register(aux);
+
+            program.InitialValue = 20;
+            graph.Redraw(aux);
+
+            Assert.Equal(new[] { 0, 20d }, Points(SeriesOf(aux).Single())[0]);
+        }
+
+        [Fact]
         public void RunTimeEvents_AreAddedToggledUpdatedAndCleared()
         {
             Assert.True(graph.AddEvent("Valve 1", "Valve 1 On", 3.0));
