@@ -254,7 +254,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 				}
 			}
 
-            StatusLabel = ResourceManager.GetString("MethodAndConfigurationRestoreSuccessful");
+            StatusLabel = ResourceManager.GetString("UnableToSaveMethodAndConfiguration");
             return false;
 		}
 

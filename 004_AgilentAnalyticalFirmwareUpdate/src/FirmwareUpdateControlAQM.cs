@@ -341,7 +341,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     //Unable to backup configuration
                 }
             }
-            StatusLabel = ResourceManager.GetString("MethodAndConfigurationRestoreSuccessful");
+            StatusLabel = ResourceManager.GetString("UnableToSaveMethodAndConfiguration");
             return false;
 
         }
@@ -502,7 +502,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                         }
                         else if (!string.IsNullOrEmpty(updevice.Headspace.Tray.Label))
                         {
-                            headspace.SubComponentItems.Add(new FirmwareSubComponentItem(updevice.Headspace.Tray.Model, updevice.Headspace.Tray.Label));
+                            tray = new FirmwareSubComponentItem(Resource.SampleTray, updevice.Headspace.Tray.Label);
+                            tray.Visible = headspace.AdvancedMode;
+                            headspace.SubComponentItems.Add(tray);
+                            this.flwComponents.Controls.Add(tray);
                         }
 
                         FirmwareSubComponentItem bcr = headspace.SubComponentItems.Find(x => x.SubComponentName.ToLower().Contains(Resource.BarcodeReader.ToLower()));
@@ -523,7 +526,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                         }
                         else if (!string.IsNullOrEmpty(updevice.Headspace.BarcodeReader.Label))
                         {
-                            headspace.SubComponentItems.Add(new FirmwareSubComponentUpdatableItem(updevice.Headspace.BarcodeReader.Model, updevice.Headspace.BarcodeReader.Label, false));
+                            bcr = new FirmwareSubComponentUpdatableItem(Resource.BarcodeReader, updevice.Headspace.BarcodeReader.Label, false);
+                            bcr.Visible = headspace.AdvancedMode;
+                            headspace.SubComponentItems.Add(bcr);
+                            this.flwComponents.Controls.Add(bcr);
                         }
                     }
                 }
