@@ -101,6 +101,12 @@ namespace UgcFwUpdateCli.Tests
         }
 
         [Fact]
+        public void ConnectUsesTheGivenPort()
+        {
+            Assert.Equal(1, gc.RunCli(gc.State, "connect", Ip, "user=root", "port=2").ExitCode);
+        }
+
+        [Fact]
         public void CleanLogEmptiesTheLogs()
         {
             string log = gc.InstrumentPath("/mnt/store/log/system.log");
