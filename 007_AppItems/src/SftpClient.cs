@@ -2409,7 +2409,7 @@ internal sealed class SftpClient : SessionBase {
                 RaiseError(failure.GetCode(), failure.GetMessageText(), item.GetLocalPath(), item.GetRemotePath());
               }
             } else if (finished) {
-              RaiseEndTransfer(1, item.GetLocalPath(), item.GetRemotePath());
+              RaiseEndTransfer(0, item.GetLocalPath(), item.GetRemotePath());
             }
           } // file requests loop
 
@@ -2671,7 +2671,7 @@ internal sealed class SftpClient : SessionBase {
                   OnError(1100, "Failed to set remote file times. (" + SessionException.Describe(timesError) + ")");
                 }
               }
-              RaiseEndTransfer(1, item.GetLocalPath(), item.GetRemotePath());
+              RaiseEndTransfer(0, item.GetLocalPath(), item.GetRemotePath());
             }
           } // file uploads loop
 
