@@ -70,7 +70,7 @@ internal sealed class ExecChannel : SessionChannel {
 				break;
 			}
 		}
-		while (d);
+		while (!d);
 		if (!d && bci != null) throw bci;
 		return A;
 	}
