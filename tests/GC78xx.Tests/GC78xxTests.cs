@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Agilent.Analytical.AgSMFirmwareRelease;
@@ -237,6 +240,18 @@ namespace GC78xx.Tests
             }
         }
 
+        [Fact]
+        public void PidConstants_AnApcInTheAuxDetectorSlotShowsItsThreeChannels()
+        {
+            gc.Modules[6] = (int)PIDChannelValue.AUX_APC;
+
+            using (ScreenHost host = Open("PIDConstants", "comboBox1", "btnConnect"))
+            {
+                host.WaitFor(() => host.Find<DataGridView>("dgv7890PIDs").Rows.Count == 9, 60, "six slots and the three APC channels");
+                Assert.Equal(3, host.Ui(() => host.Find<DataGridView>("dgv7890PIDs").Rows.Cast<DataGridViewRow>().Count(r => (int)r.Cells["ChannelIndex"].Value == 6)));
+            }
+        }
+
         /// <summary>A FRIT file: a CrossRef table whose columns run in the order of the tool's detector tables.</summary>
         private string FritFile(string content)
         {
@@ -298,6 +313,29 @@ namespace GC78xx.Tests
                 host.Click("btnLoadNewFritFile");
                 host.WaitFor(() => host.Find<Label>("lblFritFileLoadError").Text == Text.GetString("FritFileNotSpecified"), 30, "the load error");
                 Assert.False(host.Find<ComboBox>("cmbFrontEPCType").Enabled);
+            }
+        }
+
+        [Fact]
+        public void FritConstants_ACommaDecimalCultureKeepsTheDecimalsOfTheFileAndOfTheGc()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var current = new FritPackage();
+                current.FPD_b.Channel1.H2.Parameter.B = 1.5f;
+                DataSet set = FRITConstants.GC_To_DataSet(current);
+                // The front FPD's first row as a FRIT file gives it.
+                set.Tables["frontTable"].Rows[18]["FloatB"] = "2.5";
+
+                FritPackage sent = FRITConstants.DataSet_To_GC(set);
+                Assert.Equal(2.5f, sent.FPD_f.Channel1.H2.Parameter.B);
+                Assert.Equal(1.5f, sent.FPD_b.Channel1.H2.Parameter.B);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
