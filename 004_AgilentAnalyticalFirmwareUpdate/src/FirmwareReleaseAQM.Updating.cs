@@ -2362,7 +2362,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
                     if (systemProperties.manufacturingDate != null && !systemProperties.manufacturingDate.Equals("[undefined]"))
                     {
-                        manufacturingDate = DateTime.Parse(systemProperties.manufacturingDate);
+                        manufacturingDate = DateTime.Parse(systemProperties.manufacturingDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     // The model from lsconfig is used only when the Yocto instrument_type read did
@@ -3745,7 +3745,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
             try
             {
-                mDate = Convert.ToDateTime(SendCommand("/sbin/ManufacturingDate").StandardOut);
+                mDate = Convert.ToDateTime(SendCommand("/sbin/ManufacturingDate").StandardOut, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
