@@ -318,7 +318,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                     OnStatusChanged(new StatusEventArgs(m_deviceUpdatingStatusPrefix + " " +
                     Resource.FirmwareUpdateCompleted));
                 }
-                this.m_connection.WriteQueue.Enqueue("dlVers");
+                lock (m_connection.WriteQueue)
+                {
+                    this.m_connection.WriteQueue.Enqueue("dlVers");
+                }
                 OnInstrumentDisplayStatusChanged(new InstrumentDisplayStatusEventArgs(m_deviceUpdatingStatusPrefixDisplay,
                     Resource.ResourceManager.GetString("FirmwareUpdateCompleted",
                     new System.Globalization.CultureInfo("en-US")), false));
@@ -1076,7 +1079,10 @@ namespace Agilent.Analytical.FirmwareUpdate
                     return proceed;
                 }
                 m_updateSerialNum = true;
-                m_connection.WriteQueue.Enqueue("config SN =" + newSerialNumber);
+                lock (m_connection.WriteQueue)
+                {
+                    m_connection.WriteQueue.Enqueue("config SN =" + newSerialNumber);
+                }
             }
             return this.WaitForWriteQueueToClear(15000);
         }
@@ -1114,7 +1120,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 {
                     if (!m_device.RunningInMmonMode)
                     {
-                        if (!ConnectGCDriver())
+                        if (!ConnectGCDriver() || !m_connection.IsConnected)
                         {
                             OnUpdateCompleted(new UpdateCompletedEventArgs(false));
                             return;
