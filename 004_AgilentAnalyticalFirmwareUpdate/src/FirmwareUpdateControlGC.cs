@@ -214,6 +214,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 					{
                         // On a rejected device, disconnect with a status message and leave
                         // connected false.
+                        this.FirmwareFile.Disconnect();
                         this.Disconnect(ResourceManager.GetString("InvalidDeviceSpecified"));
 					}
 				}
