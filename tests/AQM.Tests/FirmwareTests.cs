@@ -83,6 +83,19 @@ namespace AQM.Tests
         }
 
         [Fact]
+        public void UpdateInstrument_YoctoPackageWithDotSlashEntries_Installs()
+        {
+            using (var instrument = new StandInInstrument("8890", true))
+            using (var window = new Window("DeviceFirmware8890"))
+            {
+                Connect(window, instrument);
+                Update(window, FirmwareComponentType.Instrument, Packages.Yocto(folder, "8890", "2.5.0.10", "./"));
+
+                window.WaitFor(() => Version(window, FirmwareComponentType.Instrument) == "v.2.5.0.10", 240, "the new version");
+            }
+        }
+
+        [Fact]
         public void UpdateInstrument_SignedSystemImage_StagesRebootsAndRestoresMethodAndConfiguration()
         {
             using (var instrument = new StandInInstrument("9000", false))

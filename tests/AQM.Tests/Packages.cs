@@ -9,7 +9,7 @@ namespace AQM.Tests
     /// </summary>
     internal static class Packages
     {
-        public static string Yocto(string folder, string model, string version)
+        public static string Yocto(string folder, string model, string version, string prefix = "")
         {
             string dir = Directory.CreateDirectory(Path.Combine(folder, "yocto")).FullName;
             File.WriteAllText(Path.Combine(dir, "firmware.img"), "FWRevision=" + version + "\nstand-in firmware image\n");
@@ -21,7 +21,7 @@ namespace AQM.Tests
                 "{\"Action\":\"run\",\"FileName\":\"/usr/bin/fwupdate stage /install/firmware.img\",\"Timeout\":\"5\"}," +
                 "{\"Action\":\"run\",\"FileName\":\"/usr/bin/fwupdate verify /install/firmware.img.sha256\",\"Timeout\":\"5\"}," +
                 "{\"Action\":\"run\",\"FileName\":\"/usr/bin/fwupdate install\",\"Timeout\":\"5\",\"Reboot\":true}]}}");
-            return Tar(dir, Path.Combine(folder, model + "_" + version + ".tgz"), "manifest firmware.img firmware.img.sha256");
+            return Tar(dir, Path.Combine(folder, model + "_" + version + ".tgz"), prefix + "manifest " + prefix + "firmware.img " + prefix + "firmware.img.sha256");
         }
 
         public static string SystemImage(string folder, string version)
