@@ -143,10 +143,10 @@ namespace Agilent.Analytical.GC7890
 			{
 				// The result is true only when the fixed configuration both specifies and sets
 				// BaxterConfigured. A missing flag counts as absent.
-				GC_ConfigurationFixed gC_ConfigurationFixed = Configuration?.GCConfiguration?.Fixed;
-				if (gC_ConfigurationFixed != null && gC_ConfigurationFixed.BaxterConfiguredSpecified)
+				GC_ConfigurationFixed fixedConfig = Configuration?.GCConfiguration?.Fixed;
+				if (fixedConfig != null && fixedConfig.BaxterConfiguredSpecified)
 				{
-					return gC_ConfigurationFixed.BaxterConfigured;
+					return fixedConfig.BaxterConfigured;
 				}
 				return false;
 			}
