@@ -348,17 +348,17 @@ namespace Agilent.Analytical.GC7890
 			{
 				loc = 0;
 			}
-			ALSInfo aLS = Configuration?.GCConfiguration?.Fixed?.ALS;
-			if (aLS == null)
+			ALSInfo als = Configuration?.GCConfiguration?.Fixed?.ALS;
+			if (als == null)
 			{
 				return false;
 			}
-			ALSInjectorInfo aLSInjectorInfo = ((loc == 0) ? aLS.FrontInjector : aLS.BackInjector);
-			if (aLSInjectorInfo == null)
+			ALSInjectorInfo injector = ((loc == 0) ? als.FrontInjector : als.BackInjector);
+			if (injector == null)
 			{
 				return false;
 			}
-			return aLSInjectorInfo.Present;
+			return injector.Present;
 		}
 
 		public virtual bool IsValvePositionAllowed(int position)
