@@ -204,13 +204,13 @@ namespace Agilent.Analytical.GC7890
 		/// </summary>
 		protected int GetEmfLogChunkSize()
 		{
-			string[] array = (Configuration?.GCConfiguration?.Fixed?.FWRevision?.GCApplication ?? string.Empty).Split('.');
-			uint.TryParse(array[0], out var result);
+			string[] parts = (Configuration?.GCConfiguration?.Fixed?.FWRevision?.GCApplication ?? string.Empty).Split('.');
+			uint.TryParse(parts[0], out var result);
 			switch (result)
 			{
 			case 2u:
 				// A revision with no minor part parses null as 0, so "2" gives 50.
-				uint.TryParse((array.Length > 1) ? array[1] : null, out result);
+				uint.TryParse((parts.Length > 1) ? parts[1] : null, out result);
 				switch (result)
 				{
 				case 0u:
