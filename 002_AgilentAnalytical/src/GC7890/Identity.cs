@@ -242,7 +242,7 @@ namespace Agilent.Analytical.GC7890
 			{
 				return null;
 			}
-			return items.ToDictionary((IsFeatureSupportedItem f) => f.Feature, (IsFeatureSupportedItem f) => f.Supported);
+			return items.ToDictionary(f => f.Feature, f => f.Supported);
 		}
 
 		public virtual bool DoesSamplePrepInFirmware => false;
