@@ -278,7 +278,7 @@ namespace Agilent.Analytical.FirmwareUpdate
         protected List<PIDModule> CreateModule(PidChannel channel)
         {
             var modules = new List<PIDModule>();
-            PIDChannelValue channelTYpe;
+            PIDChannelValue channelType;
             string module = channel.name;
             var availablePidTerms = new List<string>();
             // An active id of 0 is shown as Custom.
@@ -301,8 +301,8 @@ namespace Agilent.Analytical.FirmwareUpdate
 
             // Parses the numeric text, so a type not in the enum still yields a value carrying
             // that number.
-            channelTYpe = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), ((int)channel.type).ToString());
-            module = localizedPIDChannelValue.Display(channelTYpe);
+            channelType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), ((int)channel.type).ToString());
+            module = localizedPIDChannelValue.Display(channelType);
             foreach (var supported in channel.supported)
             {
                 availablePidTerms.Add(supported.name);
@@ -337,7 +337,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
             // A PCM splits into a pressure/flow module on channels One and Two and an aux module
             // on channel Three.
-            if (channelTYpe == PIDChannelValue.AUX_PCM)
+            if (channelType == PIDChannelValue.AUX_PCM)
             {
                 CPF_LABEL_ID[] labelId = null;
                 if (channel.configPath.Contains("pcm._1"))
@@ -376,7 +376,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
                 return modules;
             }
-            else if (channelTYpe == PIDChannelValue.AUX_APC)
+            else if (channelType == PIDChannelValue.AUX_APC)
             {
                 string[] channelNames = null;
                 CPF_LABEL_ID[] labelIds = null;
