@@ -301,7 +301,7 @@ namespace Agilent.Analytical.FirmwareUpdate
 
             // Parses the numeric text, so a type not in the enum still yields a value carrying
             // that number.
-            channelType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), ((int)channel.type).ToString());
+            channelType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), channel.type.ToString());
             module = localizedPIDChannelValue.Display(channelType);
             foreach (var supported in channel.supported)
             {
