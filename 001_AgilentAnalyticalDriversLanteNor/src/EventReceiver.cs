@@ -40,7 +40,7 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			socket.Connect(epr);
 			System.Net.IPEndPoint epl = (System.Net.IPEndPoint)socket.LocalEndPoint;
 			socket.Close();
-			this.m_serviceUri = new UriBuilder("http", epl.Address.ToString(), (int)Agilent.Analytical.Drivers.LanteNor.EventPort.Port, "LanteNorEvent/" + serviceId.ToString()).Uri;
+			this.m_serviceUri = new UriBuilder("http", epl.Address.ToString(), Agilent.Analytical.Drivers.LanteNor.EventPort.Port, "LanteNorEvent/" + serviceId.ToString()).Uri;
 		}
 
 		#region Dispose
