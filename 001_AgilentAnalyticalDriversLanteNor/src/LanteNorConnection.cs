@@ -434,7 +434,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
         public RelativeSchedule GetSequenceSchedule(StorageDomain domain, ushort id, byte nProjected)
         {
             // The initial state starts at position 0 of the chosen sequence.
-            RelativeSequenceSystemState initialState = new RelativeSequenceSystemState(0, new StorageObjectSelector(domain, (int) id));
+            RelativeSequenceSystemState initialState = new RelativeSequenceSystemState(0, new StorageObjectSelector(domain, id));
             return this.GetSequenceSchedule(domain, id, initialState, nProjected);
         }
 
