@@ -89,32 +89,32 @@ namespace Agilent.Analytical.GC7890.Driver
 			switch (errNumber)
 			{
 			// Both 98 and 99 show the same barcode mismatch text.
-			case 98:
+			case (int)AlsError.Err_FBarcodeMismatch:
 				return LocUtilSplit7890.u18N.BarcodeMismatch;
 			
-			case 99:
+			case (int)AlsError.Err_BBarcodeMismatch:
 				return LocUtilSplit7890.u18N.BarcodeMismatch;
 
-			case 132:
+			case (int)AlsError.Err_BCRchip:
 				return LocUtilSplit7890.u18N.AlsError_Barcode;
 
-			case 133:
-			case 134:
-			case 135:
-			case 136:
-			case 137:
+			case (int)AlsError.Err_NameIndex:
+			case (int)AlsError.Err_NoName:
+			case (int)AlsError.Err_BadName:
+			case (int)AlsError.Err_BadLocation:
+			case (int)AlsError.Err_UnknownName:
 				return LocUtilSplit7890.u18N.AlsError_Command;
 
-			case 138:
-			case 139:
-			case 140:
-			case 141:
-			case 142:
-			case 143:
+			case (int)AlsError.Err_InvParameter:
+			case (int)AlsError.Err_NoComma:
+			case (int)AlsError.Err_NoSemicolon:
+			case (int)AlsError.Err_NumError:
+			case (int)AlsError.Err_SetptRange:
+			case (int)AlsError.Err_SetptError:
 				return LocUtilSplit7890.u18N.AlsError_Setpoint;
 
-			case 152:
-			case 153:
+			case (int)AlsError.Err_TimeOut:
+			case (int)AlsError.Err_HangUp:
 				return LocUtilSplit7890.u18N.AlsError_SerialPort;
 
 			case 180:
@@ -139,87 +139,87 @@ namespace Agilent.Analytical.GC7890.Driver
 			case 199:
 				return LocUtilSplit7890.u18N.AlsError_BCR;
 
-			case 200:
-			case 201:
-			case 202:
-			case 203:
-			case 204:
-			case 205:
-			case 206:
+			case (int)AlsError.Err_SyrHome:
+			case (int)AlsError.Err_Syringe:
+			case (int)AlsError.Err_SyrAlign:
+			case (int)AlsError.Err_TurNotClear:
+			case (int)AlsError.Err_SyrPosition:
+			case (int)AlsError.Err_SyrStalled:
+			case (int)AlsError.Err_SyrTimeout:
 				return LocUtilSplit7890.u18N.AlsError111;
 			
-			case 220:
-			case 221:
-			case 222:
-			case 223:
-			case 224:
-			case 225:
-			case 226:
-			case 227:
+			case (int)AlsError.Err_TurHome:
+			case (int)AlsError.Err_NewTurret:
+			case (int)AlsError.Err_TurPosition:
+			case (int)AlsError.Err_NoTurret:
+			case (int)AlsError.Err_Turret:
+			case (int)AlsError.Err_WrongTurret:
+			case (int)AlsError.Err_TurretTop:
+			case (int)AlsError.Err_TurSyrCal:
 				return LocUtilSplit7890.u18N.AlsError112;
 			
-			case 240:
-			case 241:
-			case 242:
-			case 243:
-			case 244:
-			case 245:
-			case 246:
-			case 247:
+			case (int)AlsError.Err_PlnHome1:
+			case (int)AlsError.Err_PlnHome2:
+			case (int)AlsError.Err_Plunger:
+			case (int)AlsError.Err_PlnPosition:
+			case (int)AlsError.Err_PlnNotHome:
+			case (int)AlsError.Err_PlnStuck:
+			case (int)AlsError.Err_BadPlunStop:
+			case (int)AlsError.Err_PlnHomeOn:
 				return LocUtilSplit7890.u18N.AlsError113;
 			
-			case 280:
+			case (int)AlsError.Err_NotMounted:
 				return LocUtilSplit7890.u18N.AlsError280;
 			
-			case 281:
+			case (int)AlsError.Err_DoorOpen:
 				return LocUtilSplit7890.u18N.AlsError281;
 			
-			case 282:
+			case (int)AlsError.Err_NotAligned:
 				return LocUtilSplit7890.u18N.AlsError282;
 			
-			case 283:
+			case (int)AlsError.Err_NotReady:
 				return LocUtilSplit7890.u18N.AlsError283;
 			
 			// Stalled, timeout, home, invalid-position and home-check codes for one axis share one
 			// message. The same holds for the following groups.
-			case 310:
-			case 314:
-			case 330:
-			case 360:
-			case 370:
+			case (int)AlsError.Err_XaxisStalled:
+			case (int)AlsError.Err_XaxisTimeout:
+			case (int)AlsError.Err_XHome:
+			case (int)AlsError.Err_InvXposition:
+			case (int)AlsError.Err_XhomeCheck:
 				return LocUtilSplit7890.u18N.AlsError310;
 			
-			case 311:
-			case 315:
-			case 331:
-			case 361:
-			case 371:
+			case (int)AlsError.Err_YaxisStalled:
+			case (int)AlsError.Err_YaxisTimeout:
+			case (int)AlsError.Err_YHome:
+			case (int)AlsError.Err_InvYposition:
+			case (int)AlsError.Err_YhomeCheck:
 				return LocUtilSplit7890.u18N.AlsError311;
 			
-			case 312:
-			case 316:
-			case 332:
-			case 362:
-			case 372:
+			case (int)AlsError.Err_ZaxisStalled:
+			case (int)AlsError.Err_ZaxisTimeout:
+			case (int)AlsError.Err_ZHome:
+			case (int)AlsError.Err_InvZposition:
+			case (int)AlsError.Err_ZhomeCheck:
 				return LocUtilSplit7890.u18N.AlsError312;
 			
-			case 313:
-			case 317:
-			case 333:
-			case 334:
-			case 335:
-			case 363:
+			case (int)AlsError.Err_GaxisStalled:
+			case (int)AlsError.Err_GaxisTimeout:
+			case (int)AlsError.Err_GHome:
+			case (int)AlsError.Err_GOpen:
+			case (int)AlsError.Err_GClose:
+			case (int)AlsError.Err_InvGripperPos:
 				return LocUtilSplit7890.u18N.AlsError313;
 			
-			case 346:
+			case (int)AlsError.Err_TurretCalibX:
 			case 355:
 				return LocUtilSplit7890.u18N.AlsError346;
 			
-			case 347:
+			case (int)AlsError.Err_TurretCalibZ:
 			case 356:
 				return LocUtilSplit7890.u18N.AlsError347;
 			
-			case 411:
+			case (int)AlsError.Err_DInvalidSector:
 				return LocUtilSplit7890.u18N.AlsError411;
 			
 			case 453:
