@@ -33,10 +33,10 @@ namespace ugc_fwupdate_cli.Services
             int toProgress = 90;
             this.PrintAndLog("Start to update firmware", true);
             SshCommand cmd = client.CreateCommand(string.Format("/home/agilent/webupdate/GasifierFwUpdate -f {0}", this.FirmwareFileTargetPath));
-            int t = 0;
+            int timeOutInSeconds = 0;
             // retryTimes 0 and a zero timeout keep reading until the installer exits. ignoreError
             // keeps stderr output from stopping the read.
-            this.ReadResponse(client, cmd, 500, 500, 0, false, ref t, (string normalRespone, string errorResponse) =>
+            this.ReadResponse(client, cmd, 500, 500, 0, false, ref timeOutInSeconds, (string normalRespone, string errorResponse) =>
             {
                 if (this.Verbose)
                 {
