@@ -32,7 +32,6 @@ namespace Agilent.Analytical.BackflushWizardStd
         #endregion
     }
 
-    //for OSRC-2751
     public class HTMLHelpInfo
     {
         #region Private constants
