@@ -482,15 +482,15 @@ namespace Agilent.Analytical.FirmwareUpdate
         public int getNumLines(string filename)
         {
             int nLines = 0;
-            using (StreamReader sr2 = new StreamReader(filename))
+            using (StreamReader reader = new StreamReader(filename))
             {
                 nLines = 0;
                 try
                 {
                     nLines = 0;
-                    while (!sr2.EndOfStream)
+                    while (!reader.EndOfStream)
                     {
-                        sr2.ReadLine();
+                        reader.ReadLine();
                         nLines++;
                     }
                 }
