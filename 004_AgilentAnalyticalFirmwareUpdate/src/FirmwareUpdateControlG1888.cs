@@ -260,8 +260,7 @@ namespace Agilent.Analytical.FirmwareUpdate
             get
             {
                 // TCP connections always use port 10001; serial connections pass 0 instead.
-                int portnum = 10001;
-                return portnum;
+                return 10001;
             }
         }
 
