@@ -224,8 +224,7 @@ namespace Agilent.Analytical.Drivers.LanteNor
     {
       XPathNavigator nav = m_inner.CreateNavigator();
       XPathExpression xpath = EnumerationMetadataXPath(typeName, enumerationName, attr);
-      XPathNodeIterator nodeIter = nav.Select(xpath);
-      return nodeIter;
+      return nav.Select(xpath);
     }
 
     /// <summary>
@@ -262,16 +261,14 @@ namespace Agilent.Analytical.Drivers.LanteNor
     {
       XPathNavigator nav = m_inner.CreateNavigator();
       XPathExpression xpath = AttributeMetadataXPath(typeName, qualifiedAttributeName, unit, attr);
-      XPathNodeIterator nodeIter = nav.Select(xpath);
-      return nodeIter;
+      return nav.Select(xpath);
     }
 
     public XPathNodeIterator AttributeSimpleType(string typeName, string qualifiedAttributeName)
     {
       XPathNavigator nav = m_inner.CreateNavigator();
       XPathExpression xpath = AttributeSimpleTypeXPath(typeName, qualifiedAttributeName);
-      XPathNodeIterator nodeIter = nav.Select(xpath);
-      return nodeIter;
+      return nav.Select(xpath);
     }
 
     /// <summary>
