@@ -41,9 +41,7 @@ public class ClockDateTime {
 
     public static ClockDateTime Parse(string s)
     {
-        System.DateTimeOffset dtOffset = System.Xml.XmlConvert.ToDateTimeOffset(s);
-        ClockDateTime item = new ClockDateTime(dtOffset);
-        return item;
+        return new ClockDateTime(System.Xml.XmlConvert.ToDateTimeOffset(s));
     }
 
     [System.Xml.Serialization.XmlAttributeAttribute()]
