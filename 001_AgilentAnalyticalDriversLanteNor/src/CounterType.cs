@@ -11,9 +11,9 @@ public class CounterType {
 
     private CounterTypeSelector m_sel;
 
-    public static implicit operator string(CounterType sd)
+    public static implicit operator string(CounterType counterType)
     {
-        return sd.ToString();
+        return counterType.ToString();
     }
 
     public static implicit operator CounterType(string s)
@@ -21,9 +21,9 @@ public class CounterType {
         return new CounterType(s);
     }
 
-    public static implicit operator CounterTypeSelector(CounterType sd)
+    public static implicit operator CounterTypeSelector(CounterType counterType)
     {
-        return sd.Value;
+        return counterType.Value;
     }
 
     public static implicit operator CounterType(CounterTypeSelector sel)
