@@ -12,11 +12,11 @@ public class CounterClass {
     private CounterClassSelector m_sel;
 
     /// <summary>
-    /// Throws NullReferenceException when sd is null.
+    /// Throws NullReferenceException when counterClass is null.
     /// </summary>
-    public static implicit operator string(CounterClass sd)
+    public static implicit operator string(CounterClass counterClass)
     {
-        return sd.ToString();
+        return counterClass.ToString();
     }
 
     public static implicit operator CounterClass(string s)
@@ -24,9 +24,9 @@ public class CounterClass {
         return new CounterClass(s);
     }
 
-    public static implicit operator CounterClassSelector(CounterClass sd)
+    public static implicit operator CounterClassSelector(CounterClass counterClass)
     {
-        return sd.Value;
+        return counterClass.Value;
     }
 
     public static implicit operator CounterClass(CounterClassSelector sel)
