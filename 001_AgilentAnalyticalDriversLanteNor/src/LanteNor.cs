@@ -46,13 +46,13 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 	#region VialLocationDomain
 	public class VialLocationDomain {
 		private VialLocationDomainSelector m_sel;
-		public static implicit operator String(VialLocationDomain sd) {	
-			return sd.ToString();	}
+		public static implicit operator String(VialLocationDomain domain) {	
+			return domain.ToString();	}
 		public static implicit operator VialLocationDomain(String s) {	
 			return new VialLocationDomain(s);	}
 
-		public static implicit operator VialLocationDomainSelector(VialLocationDomain sd) {
-			return sd.Value;	}
+		public static implicit operator VialLocationDomainSelector(VialLocationDomain domain) {
+			return domain.Value;	}
 		public static implicit operator VialLocationDomain(VialLocationDomainSelector sel) {
 			return new VialLocationDomain(sel);	}
 
