@@ -11,19 +11,19 @@ namespace Agilent.Analytical.Drivers.LanteNor
 		/// </summary>
 		public static string Serialize(T t)
 		{
-			XmlSerializer m_Serializer = new XmlSerializer(typeof(T));
+			XmlSerializer serializer = new XmlSerializer(typeof(T));
 			using (StringWriter wtr = new StringWriter())
 			{
-				m_Serializer.Serialize(wtr, t);
+				serializer.Serialize(wtr, t);
 				return wtr.ToString();
 			}
 		}
 		public static T Deserialize(string s)
 		{
-			XmlSerializer m_Serializer = new XmlSerializer(typeof(T));
+			XmlSerializer serializer = new XmlSerializer(typeof(T));
 			using (StringReader rdr = new StringReader(s))
 			{
-				return (T)m_Serializer.Deserialize(rdr);
+				return (T)serializer.Deserialize(rdr);
 			}
 		}
 	}
