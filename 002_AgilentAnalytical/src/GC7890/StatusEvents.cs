@@ -271,9 +271,9 @@ namespace Agilent.Analytical.GC7890
                 return -1;
             }
 
-            int nClosed = nEarliest;
-            int nClosed2 = FindNextNonShutdownEvent(arEvents, nEarliest);
-            if (nClosed2 < 0)
+            int nCurrent = nEarliest;
+            int nNext = FindNextNonShutdownEvent(arEvents, nEarliest);
+            if (nNext < 0)
             {
                 return nEarliest;
             }
@@ -282,21 +282,21 @@ namespace Agilent.Analytical.GC7890
             // drop marks where the ring buffer wrapped. For times 5,6,1,2,3 starting at 0, the
             // step from 6 to 1 is a drop, so index 2 is the earliest. A full circle with no drop
             // means the first non-Shutdown event is already the earliest.
-            while (!bCircuit && EventUnionComparer.Compare(arEvents[nClosed], arEvents[nClosed2]) <= 0)
+            while (!bCircuit && EventUnionComparer.Compare(arEvents[nCurrent], arEvents[nNext]) <= 0)
             {
-                if (nClosed2 == nEarliest)
+                if (nNext == nEarliest)
                 {
                     bCircuit = true;
                 }
                 else
                 {
-                    nClosed = nClosed2;
-                    nClosed2 = FindNextNonShutdownEvent(arEvents, nClosed);
+                    nCurrent = nNext;
+                    nNext = FindNextNonShutdownEvent(arEvents, nCurrent);
                 }
             }
             if (!bCircuit)
             {
-                return nClosed2;
+                return nNext;
             }
             else
             {
