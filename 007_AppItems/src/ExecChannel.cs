@@ -15,33 +15,33 @@ internal sealed class ExecChannel : SessionChannel {
 		base.Open(o);
 		o.X(this, "exec", GetText());
 		SetClosed(false);
-		e = 0;
+		Step = 0;
 	}
 	public override void CopyFrom(ChannelState o) {
 		base.CopyFrom(o);
 	}
 	public override void OnIdle() {
-		// Pumps only while d is set and a run is in progress.
-		if (!(!d || e == 0)) Pump();
+		// Pumps only while Asynchronous is set and a run is in progress.
+		if (!(!Asynchronous || Step == 0)) Pump();
 	}
 	public string Pump() {
 		do {
 			try {
 				// An error left from a previous step is rethrown so it goes through the catch and
 				// ends the run.
-				if (!(e == 0 || bci == null)) throw bci;
-				switch (e) {
+				if (!(Step == 0 || LastError == null)) throw LastError;
+				switch (Step) {
 				case 0:
-					bci = null;
-					if (d) A = this.V.NextRequestId();
-					e = 1;
+					LastError = null;
+					if (Asynchronous) RequestId = this.Session.NextRequestId();
+					Step = 1;
 					break;
 				case 1:
 					// State 1 sends one 16384-byte chunk per pass until the stream is empty; only
 					// then is the file opened.
 					if (SendStdInStreamChunk()) break;
 					OpenStdInFile();
-					e = 2;
+					Step = 2;
 					SendStdInFileChunk();
 					break;
 				case 2:
@@ -56,23 +56,23 @@ internal sealed class ExecChannel : SessionChannel {
 				catch (System.Exception) {
 				}
 				stdInReader = null;
-				if (ac is SessionException) bci = (SessionException)ac;
-				else bci = new SessionException(ac);
-				this.V.RaiseError(A, bci.l(), bci.J());
-				e = 3;
+				if (ac is SessionException) LastError = (SessionException)ac;
+				else LastError = new SessionException(ac);
+				this.Session.RaiseError(RequestId, LastError.l(), LastError.J());
+				Step = 3;
 			}
-			if (e == 3) {
+			if (Step == 3) {
 				DS();
 				// Finish runs only when the connection reports a count above zero, since it blocks
 				// until the channel closes.
 				if (((ConnectionBase)Dp()).R() > 0) Finish();
-				e = 0;
+				Step = 0;
 				break;
 			}
 		}
-		while (!d);
-		if (!d && bci != null) throw bci;
-		return A;
+		while (!Asynchronous);
+		if (!Asynchronous && LastError != null) throw LastError;
+		return RequestId;
 	}
 	private bool SendStdInStreamChunk() {
 		if (this.stdInStream != null) {
@@ -94,7 +94,7 @@ internal sealed class ExecChannel : SessionChannel {
 		if (!StringUtil.On(StdInFile())) {
 			try {
 				stdInReader = new FileReader(StdInFile());
-				this.V.uf("[StdInFile] Start sending \"" + stdInFile + "\".");
+				this.Session.uf("[StdInFile] Start sending \"" + stdInFile + "\".");
 				bytesSent = 0L;
 			}
 			catch (System.Exception ac) {
@@ -110,10 +110,10 @@ internal sealed class ExecChannel : SessionChannel {
 				if (o > 0) {
 					I(s, 0, o);
 					bytesSent += o;
-					this.V.uf("[StdInFile] " + bytesSent + " bytes sent for \"" + stdInFile + "\".");
+					this.Session.uf("[StdInFile] " + bytesSent + " bytes sent for \"" + stdInFile + "\".");
 					return;
 				}
-				this.V.uf("[StdInFile] Finish sending \"" + stdInFile + "\".");
+				this.Session.uf("[StdInFile] Finish sending \"" + stdInFile + "\".");
 			}
 			catch (System.IO.IOException ah) {
 				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.G(ah));
@@ -127,13 +127,13 @@ internal sealed class ExecChannel : SessionChannel {
 		}
 		// Reached with no file as well, so an empty stdin file still ends the run.
 		stdInFile = "";
-		e = 3;
+		Step = 3;
 	}
 	public void Finish() {
 		while (!IsClosed()) {
-			((ConnectionBase)V).Ph();
+			((ConnectionBase)Session).Ph();
 			if (IsClosed()) break;
-			if (!V.Ox()) {
+			if (!Session.Ox()) {
 				// Losing the connection before the channel closes is error 1001 rather than an
 				// endless wait.
 				throw new SessionException(1001, "Command execution failed: server disconnected before the process exited.");
@@ -143,15 +143,15 @@ internal sealed class ExecChannel : SessionChannel {
 			DV();
 		}
 		catch (SessionException o) {
-			this.V.RaiseError(A, o.l(), o.J());
+			this.Session.RaiseError(RequestId, o.l(), o.J());
 		}
 	}
 	public override void OnClose() {
 		SetClosed(true);
-		if (d) {
-			int o = (bci != null) ? bci.l() : 0;
-			string s = (bci != null) ? bci.J() : "";
-			this.V.OnExecuteComplete(A, o, s, ExitStatus());
+		if (Asynchronous) {
+			int o = (LastError != null) ? LastError.l() : 0;
+			string s = (LastError != null) ? LastError.J() : "";
+			this.Session.OnExecuteComplete(RequestId, o, s, ExitStatus());
 		}
 		CollectionHelper.b(bch);
 		f();

@@ -137,12 +137,12 @@ internal sealed class PtyShellChannel : SessionChannel {
 		// channel closed on a match; the flag is then cleared so the channel counts as open again.
 		if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
 			while (!IsClosed()) {
-				((ConnectionBase)base.V).Ph();
+				((ConnectionBase)base.Session).Ph();
 			}
 		}
 		SetClosed(false);
 		OutputBuffer().I();
-		base.e = 0;
+		base.Step = 0;
 	}
 	public override void CopyFrom(ChannelState s) {
 		wantPty = ((PtyShellChannel)s).wantPty;
@@ -163,7 +163,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 		base.CopyFrom(s);
 	}
 	public override void OnIdle() {
-		if (base.d) Drive();
+		if (base.Asynchronous) Drive();
 	}
 	public string Drive() {
 		byte[] s;
@@ -171,30 +171,30 @@ internal sealed class PtyShellChannel : SessionChannel {
 		string ah;
 		do {
 			try {
-				switch (base.e) {
+				switch (base.Step) {
 				case 0:
 					// Empty text means nothing to send, so state 0 just breaks and the channel
 					// stays idle.
 					if (StringUtil.On(GetText())) {
 						break;
 					}
-					if (base.d) base.A = base.V.NextRequestId();
+					if (base.Asynchronous) base.RequestId = base.Session.NextRequestId();
 					s = StringUtil.OT(GetText());
 					I(s, 0, s.Length);
-					base.e = 2;
+					base.Step = 2;
 					break;
 				case 2:
 					if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
 						do {
-							((ConnectionBase)base.V).Ph();
+							((ConnectionBase)base.Session).Ph();
 						}
-						while (!base.d && !IsClosed());
+						while (!base.Asynchronous && !IsClosed());
 						// States: 0 sends text, 2 waits for the expected output, 3 reports
 						// completion and returns to 0.
-						if (IsClosed()) base.e = 3;
+						if (IsClosed()) base.Step = 3;
 					}
 					else {
-						base.e = 3;
+						base.Step = 3;
 					}
 					break;
 				case 3:
@@ -202,32 +202,32 @@ internal sealed class PtyShellChannel : SessionChannel {
 				}
 			}
 			catch (System.Exception ab) {
-				if (ab is SessionException) bci = (SessionException)ab;
-				else bci = new SessionException(ab);
-				base.V.RaiseError(base.A, bci.l(), bci.J());
-				base.e = 3;
+				if (ab is SessionException) LastError = (SessionException)ab;
+				else LastError = new SessionException(ab);
+				base.Session.RaiseError(base.RequestId, LastError.l(), LastError.J());
+				base.Step = 3;
 			}
-			if (base.e == 3) {
-				if (base.d) {
+			if (base.Step == 3) {
+				if (base.Asynchronous) {
 					// base.ExitStatus is called explicitly because this class's ExitStatus returns
 					// rows.
-					ac = (bci != null) ? bci.l() : 0;
-					ah = (bci != null) ? bci.J() : "";
-					base.V.OnExecuteComplete(base.A, ac, ah, base.ExitStatus());
+					ac = (LastError != null) ? LastError.l() : 0;
+					ah = (LastError != null) ? LastError.J() : "";
+					base.Session.OnExecuteComplete(base.RequestId, ac, ah, base.ExitStatus());
 					SetText("");
 				}
-				base.e = 0;
+				base.Step = 0;
 				break;
 			}
 		}
-		while (!base.d && base.e != 0);
-		// When d is false the error is thrown to the caller instead of only being reported.
-		if (!base.d && bci != null) throw bci;
-		return base.A;
+		while (!base.Asynchronous && base.Step != 0);
+		// When Asynchronous is false the error is thrown to the caller instead of only being reported.
+		if (!base.Asynchronous && LastError != null) throw LastError;
+		return base.RequestId;
 	}
 	public override void OnStdErr(byte[] s) {
-		if (base.V != null) {
-			base.V.OnStderrData(base.A, this, s);
+		if (base.Session != null) {
+			base.Session.OnStderrData(base.RequestId, this, s);
 		}
 	}
 	public override void OnStdOut(byte[] s) {
@@ -263,7 +263,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 			this.OnStdErr(ac);
 		}
 		else {
-			base.V.RaiseError(base.A, 304, "Unexpected channel extended data type: " + ab + ".");
+			base.Session.RaiseError(base.RequestId, 304, "Unexpected channel extended data type: " + ab + ".");
 		}
 	}
 	private byte[] AppendLineTerminator(byte[] s) {

@@ -2,7 +2,7 @@ using System;
 namespace App.Items {
 /// <summary>
 /// Session channel state shared by shell and exec channels; holds exit status, text to send and
-/// stdin sources, and routes channel data to the listener in V.
+/// stdin sources, and routes channel data to the listener in Session.
 /// </summary>
 internal class SessionChannel : ChannelState {
 	private bool closed = false;
@@ -19,7 +19,7 @@ internal class SessionChannel : ChannelState {
 		closed = false;
 		this.exitStatus = 0;
 		this.bytesSent = 0L;
-		e = 0;
+		Step = 0;
 		text = "";
 		this.lineTerminator = Constants.X;
 		stdInFile = "";
@@ -69,13 +69,13 @@ internal class SessionChannel : ChannelState {
 		else this.stdInStream = new ByteStream(o);
 	}
 	public virtual void OnStdErr(byte[] o) {
-		if (this.V != null) {
-			this.V.OnStderrData(A, this, o);
+		if (this.Session != null) {
+			this.Session.OnStderrData(RequestId, this, o);
 		}
 	}
 	public virtual void OnStdOut(byte[] o) {
-		if (this.V != null) {
-			this.V.OnStdoutData(A, this, o);
+		if (this.Session != null) {
+			this.Session.OnStdoutData(RequestId, this, o);
 		}
 	}
 	public override void OnClose() {
@@ -96,7 +96,7 @@ internal class SessionChannel : ChannelState {
 			this.OnStdErr(ab);
 		}
 		else {
-			this.V.RaiseError(A, 304, "Unexpected channel extended data type: " + s + ".");
+			this.Session.RaiseError(RequestId, 304, "Unexpected channel extended data type: " + s + ".");
 		}
 	}
 	public override void OnRequest(string o, SftpPacket s, bool[] ab) {
@@ -111,7 +111,7 @@ internal class SessionChannel : ChannelState {
 			exitSignalMessage = s.At("UTF-8");
 			s.l();
 		}
-		else if (this.V != null && this.V.Pg() == true && o.Equals("keepalive@openssh.com") == true) {
+		else if (this.Session != null && this.Session.Pg() == true && o.Equals("keepalive@openssh.com") == true) {
 			ab[0] = false;
 			return;
 		}
