@@ -58,7 +58,7 @@ internal sealed class ExecChannel : SessionChannel {
 				stdInReader = null;
 				if (ac is SessionException) LastError = (SessionException)ac;
 				else LastError = new SessionException(ac);
-				this.Session.RaiseError(RequestId, LastError.l(), LastError.J());
+				this.Session.RaiseError(RequestId, LastError.GetCode(), LastError.GetDescription());
 				Step = 3;
 			}
 			if (Step == 3) {
@@ -85,7 +85,7 @@ internal sealed class ExecChannel : SessionChannel {
 				}
 			}
 			catch (System.IO.IOException ab) {
-				throw new SessionException(305, "Could not send std in to executing command: " + SessionException.G(ab));
+				throw new SessionException(305, "Could not send std in to executing command: " + SessionException.Describe(ab));
 			}
 		}
 		return false;
@@ -98,7 +98,7 @@ internal sealed class ExecChannel : SessionChannel {
 				bytesSent = 0L;
 			}
 			catch (System.Exception ac) {
-				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.G(ac));
+				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ac));
 			}
 		}
 	}
@@ -116,7 +116,7 @@ internal sealed class ExecChannel : SessionChannel {
 				this.Session.uf("[StdInFile] Finish sending \"" + stdInFile + "\".");
 			}
 			catch (System.IO.IOException ah) {
-				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.G(ah));
+				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ah));
 			}
 			try {
 				stdInReader.d();
@@ -143,14 +143,14 @@ internal sealed class ExecChannel : SessionChannel {
 			DV();
 		}
 		catch (SessionException o) {
-			this.Session.RaiseError(RequestId, o.l(), o.J());
+			this.Session.RaiseError(RequestId, o.GetCode(), o.GetDescription());
 		}
 	}
 	public override void OnClose() {
 		SetClosed(true);
 		if (Asynchronous) {
-			int o = (LastError != null) ? LastError.l() : 0;
-			string s = (LastError != null) ? LastError.J() : "";
+			int o = (LastError != null) ? LastError.GetCode() : 0;
+			string s = (LastError != null) ? LastError.GetDescription() : "";
 			this.Session.OnExecuteComplete(RequestId, o, s, ExitStatus());
 		}
 		CollectionHelper.b(bch);

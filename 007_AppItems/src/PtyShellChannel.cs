@@ -204,15 +204,15 @@ internal sealed class PtyShellChannel : SessionChannel {
 			catch (System.Exception ab) {
 				if (ab is SessionException) LastError = (SessionException)ab;
 				else LastError = new SessionException(ab);
-				base.Session.RaiseError(base.RequestId, LastError.l(), LastError.J());
+				base.Session.RaiseError(base.RequestId, LastError.GetCode(), LastError.GetDescription());
 				base.Step = 3;
 			}
 			if (base.Step == 3) {
 				if (base.Asynchronous) {
 					// base.ExitStatus is called explicitly because this class's ExitStatus returns
 					// rows.
-					ac = (LastError != null) ? LastError.l() : 0;
-					ah = (LastError != null) ? LastError.J() : "";
+					ac = (LastError != null) ? LastError.GetCode() : 0;
+					ah = (LastError != null) ? LastError.GetDescription() : "";
 					base.Session.OnExecuteComplete(base.RequestId, ac, ah, base.ExitStatus());
 					SetText("");
 				}
