@@ -131,7 +131,7 @@ internal sealed class ExecChannel : SessionChannel {
 	}
 	public void Finish() {
 		while (!IsClosed()) {
-			((ConnectionBase)Session).Ph();
+			((ConnectionBase)Session).ProcessIncoming();
 			if (IsClosed()) break;
 			if (!Session.Ox()) {
 				// Losing the connection before the channel closes is error 1001 rather than an

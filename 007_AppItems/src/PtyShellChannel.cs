@@ -137,7 +137,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 		// channel closed on a match; the flag is then cleared so the channel counts as open again.
 		if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
 			while (!IsClosed()) {
-				((ConnectionBase)base.Session).Ph();
+				((ConnectionBase)base.Session).ProcessIncoming();
 			}
 		}
 		SetClosed(false);
@@ -186,7 +186,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 				case 2:
 					if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
 						do {
-							((ConnectionBase)base.Session).Ph();
+							((ConnectionBase)base.Session).ProcessIncoming();
 						}
 						while (!base.Asynchronous && !IsClosed());
 						// States: 0 sends text, 2 waits for the expected output, 3 reports
