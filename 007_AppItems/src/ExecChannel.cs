@@ -13,7 +13,7 @@ internal sealed class ExecChannel : SessionChannel {
 	}
 	public override void Open(FileTransferSession o) {
 		base.Open(o);
-		o.X(this, "exec", GetText());
+		o.SendChannelRequest(this, "exec", GetText());
 		SetClosed(false);
 		Step = 0;
 	}
@@ -133,7 +133,7 @@ internal sealed class ExecChannel : SessionChannel {
 		while (!IsClosed()) {
 			((ConnectionBase)Session).ProcessIncoming();
 			if (IsClosed()) break;
-			if (!Session.Ox()) {
+			if (!Session.IsConnected()) {
 				// Losing the connection before the channel closes is error 1001 rather than an
 				// endless wait.
 				throw new SessionException(1001, "Command execution failed: server disconnected before the process exited.");

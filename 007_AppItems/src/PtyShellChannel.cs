@@ -132,7 +132,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 		if (wantPty == true) {
 			s.M(this, terminalType, columns, rows, echo, StringUtil.OK(terminalModes));
 		}
-		s.X(this, "shell", null);
+		s.SendChannelRequest(this, "shell", null);
 		// With an expectation set, Open blocks pumping the connection until OnStdOut marks the
 		// channel closed on a match; the flag is then cleared so the channel counts as open again.
 		if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
