@@ -51,7 +51,7 @@ internal sealed class ExecChannel : SessionChannel {
 			}
 			catch (System.Exception ac) {
 				try {
-					stdInReader.d();
+					stdInReader.Close();
 				}
 				catch (System.Exception) {
 				}
@@ -78,7 +78,7 @@ internal sealed class ExecChannel : SessionChannel {
 		if (this.stdInStream != null) {
 			try {
 				byte[] s = new byte[16384];
-				int o = this.stdInStream.B(s, 0, s.Length);
+				int o = this.stdInStream.Read(s, 0, s.Length);
 				if (o > 0) {
 					I(s, 0, o);
 					return true;
@@ -106,7 +106,7 @@ internal sealed class ExecChannel : SessionChannel {
 		if (stdInReader != null) {
 			try {
 				byte[] s = new byte[16384];
-				int o = stdInReader.B(s, 0, s.Length);
+				int o = stdInReader.Read(s, 0, s.Length);
 				if (o > 0) {
 					I(s, 0, o);
 					bytesSent += o;
@@ -119,7 +119,7 @@ internal sealed class ExecChannel : SessionChannel {
 				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ah));
 			}
 			try {
-				stdInReader.d();
+				stdInReader.Close();
 			}
 			catch (System.Exception) {
 			}
