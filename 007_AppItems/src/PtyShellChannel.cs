@@ -250,7 +250,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 		}
 	}
 	public override void OnData(SftpPacket s) {
-		byte[] ab = s.t();
+		byte[] ab = s.GetData();
 		if (filter != null) ab = filter.b(ab);
 		this.OnStdOut(ab);
 	}
@@ -258,7 +258,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 		int ab = s.E();
 		byte[] ac;
 		if (ab == 1) {
-			ac = s.t();
+			ac = s.GetData();
 			if (filter != null) ac = filter.b(ac);
 			this.OnStdErr(ac);
 		}

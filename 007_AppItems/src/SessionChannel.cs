@@ -84,7 +84,7 @@ internal class SessionChannel : ChannelState {
 		base.f();
 	}
 	public override void OnData(SftpPacket o) {
-		byte[] s = o.t();
+		byte[] s = o.GetData();
 		this.OnStdOut(s);
 	}
 	public override void OnExtendedData(SftpPacket o) {
@@ -92,7 +92,7 @@ internal class SessionChannel : ChannelState {
 		// Extended data type 1 is stderr; any other type is reported as error 304 and its payload
 		// dropped.
 		if (s == 1) {
-			byte[] ab = o.t();
+			byte[] ab = o.GetData();
 			this.OnStdErr(ab);
 		}
 		else {
