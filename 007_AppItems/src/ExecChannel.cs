@@ -6,19 +6,19 @@ namespace App.Items {
 /// </summary>
 internal sealed class ExecChannel : SessionChannel {
 	private FileReader stdInReader = null;
-	public ExecChannel(string o) : base(o) {
+	public ExecChannel(string id) : base(id) {
 	}
 	public override void Reset() {
 		base.Reset();
 	}
-	public override void Open(FileTransferSession o) {
-		base.Open(o);
-		o.SendChannelRequest(this, "exec", GetText());
+	public override void Open(FileTransferSession session) {
+		base.Open(session);
+		session.SendChannelRequest(this, "exec", GetText());
 		SetClosed(false);
 		Step = 0;
 	}
-	public override void CopyFrom(ChannelState o) {
-		base.CopyFrom(o);
+	public override void CopyFrom(ChannelState other) {
+		base.CopyFrom(other);
 	}
 	public override void OnIdle() {
 		// Pumps only while Asynchronous is set and a run is in progress.
@@ -49,15 +49,15 @@ internal sealed class ExecChannel : SessionChannel {
 					break;
 				}
 			}
-			catch (System.Exception ac) {
+			catch (System.Exception ex) {
 				try {
 					stdInReader.Close();
 				}
 				catch (System.Exception) {
 				}
 				stdInReader = null;
-				if (ac is SessionException) LastError = (SessionException)ac;
-				else LastError = new SessionException(ac);
+				if (ex is SessionException) LastError = (SessionException)ex;
+				else LastError = new SessionException(ex);
 				this.Session.RaiseError(RequestId, LastError.GetCode(), LastError.GetDescription());
 				Step = 3;
 			}
@@ -77,15 +77,15 @@ internal sealed class ExecChannel : SessionChannel {
 	private bool SendStdInStreamChunk() {
 		if (this.stdInStream != null) {
 			try {
-				byte[] s = new byte[16384];
-				int o = this.stdInStream.Read(s, 0, s.Length);
-				if (o > 0) {
-					I(s, 0, o);
+				byte[] buffer = new byte[16384];
+				int count = this.stdInStream.Read(buffer, 0, buffer.Length);
+				if (count > 0) {
+					I(buffer, 0, count);
 					return true;
 				}
 			}
-			catch (System.IO.IOException ab) {
-				throw new SessionException(305, "Could not send std in to executing command: " + SessionException.Describe(ab));
+			catch (System.IO.IOException ex) {
+				throw new SessionException(305, "Could not send std in to executing command: " + SessionException.Describe(ex));
 			}
 		}
 		return false;
@@ -97,26 +97,26 @@ internal sealed class ExecChannel : SessionChannel {
 				this.Session.uf("[StdInFile] Start sending \"" + stdInFile + "\".");
 				bytesSent = 0L;
 			}
-			catch (System.Exception ac) {
-				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ac));
+			catch (System.Exception ex) {
+				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ex));
 			}
 		}
 	}
 	private void SendStdInFileChunk() {
 		if (stdInReader != null) {
 			try {
-				byte[] s = new byte[16384];
-				int o = stdInReader.Read(s, 0, s.Length);
-				if (o > 0) {
-					I(s, 0, o);
-					bytesSent += o;
+				byte[] buffer = new byte[16384];
+				int count = stdInReader.Read(buffer, 0, buffer.Length);
+				if (count > 0) {
+					I(buffer, 0, count);
+					bytesSent += count;
 					this.Session.uf("[StdInFile] " + bytesSent + " bytes sent for \"" + stdInFile + "\".");
 					return;
 				}
 				this.Session.uf("[StdInFile] Finish sending \"" + stdInFile + "\".");
 			}
-			catch (System.IO.IOException ah) {
-				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ah));
+			catch (System.IO.IOException ex) {
+				throw new SessionException(305, "An I/O exception has occurred: " + SessionException.Describe(ex));
 			}
 			try {
 				stdInReader.Close();
@@ -142,16 +142,16 @@ internal sealed class ExecChannel : SessionChannel {
 		try {
 			DV();
 		}
-		catch (SessionException o) {
-			this.Session.RaiseError(RequestId, o.GetCode(), o.GetDescription());
+		catch (SessionException ex) {
+			this.Session.RaiseError(RequestId, ex.GetCode(), ex.GetDescription());
 		}
 	}
 	public override void OnClose() {
 		SetClosed(true);
 		if (Asynchronous) {
-			int o = (LastError != null) ? LastError.GetCode() : 0;
-			string s = (LastError != null) ? LastError.GetDescription() : "";
-			this.Session.OnExecuteComplete(RequestId, o, s, ExitStatus());
+			int code = (LastError != null) ? LastError.GetCode() : 0;
+			string description = (LastError != null) ? LastError.GetDescription() : "";
+			this.Session.OnExecuteComplete(RequestId, code, description, ExitStatus());
 		}
 		CollectionHelper.b(bch);
 		f();
