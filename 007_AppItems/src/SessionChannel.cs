@@ -13,7 +13,7 @@ internal class SessionChannel : ChannelState {
 	private string exitSignalMessage = "";
 	protected internal string stdInFile = "";
 	protected internal ContentStream stdInStream = null;
-	public SessionChannel(string o) : base(o) {
+	public SessionChannel(string id) : base(id) {
 	}
 	public override void Reset() {
 		closed = false;
@@ -25,21 +25,21 @@ internal class SessionChannel : ChannelState {
 		stdInFile = "";
 		this.stdInStream = null;
 	}
-	public override void CopyFrom(ChannelState o) {
+	public override void CopyFrom(ChannelState other) {
 		// Copies only text, line terminator and stdin file; exit status, closed flag and stdin
 		// stream stay as they are on this instance.
-		text = ((SessionChannel)o).text;
-		this.lineTerminator = ((SessionChannel)o).lineTerminator;
-		stdInFile = ((SessionChannel)o).stdInFile;
+		text = ((SessionChannel)other).text;
+		this.lineTerminator = ((SessionChannel)other).lineTerminator;
+		stdInFile = ((SessionChannel)other).stdInFile;
 	}
-	public void SetClosed(bool o) {
-		closed = o;
+	public void SetClosed(bool value) {
+		closed = value;
 	}
-	public void SetLineTerminator(string o) {
-		this.lineTerminator = o;
+	public void SetLineTerminator(string value) {
+		this.lineTerminator = value;
 	}
-	public void SetStdInFile(string o) {
-		stdInFile = o;
+	public void SetStdInFile(string value) {
+		stdInFile = value;
 	}
 	public bool IsClosed() {
 		return closed;
@@ -56,26 +56,26 @@ internal class SessionChannel : ChannelState {
 	public string StdInFile() {
 		return stdInFile;
 	}
-	public void SetText(string o) {
+	public void SetText(string value) {
 		// Non-empty text always ends with the line terminator, so "ls" becomes "ls" plus the
 		// terminator; text already ending with it is left unchanged.
-		if (!(StringUtil.On(o) || o.EndsWith(this.lineTerminator))) {
-			o += this.lineTerminator;
+		if (!(StringUtil.On(value) || value.EndsWith(this.lineTerminator))) {
+			value += this.lineTerminator;
 		}
-		text = o;
+		text = value;
 	}
-	public void SetStdInStream(byte[] o) {
-		if (o == null) this.stdInStream = null;
-		else this.stdInStream = new ByteStream(o);
+	public void SetStdInStream(byte[] value) {
+		if (value == null) this.stdInStream = null;
+		else this.stdInStream = new ByteStream(value);
 	}
-	public virtual void OnStdErr(byte[] o) {
+	public virtual void OnStdErr(byte[] data) {
 		if (this.Session != null) {
-			this.Session.OnStderrData(RequestId, this, o);
+			this.Session.OnStderrData(RequestId, this, data);
 		}
 	}
-	public virtual void OnStdOut(byte[] o) {
+	public virtual void OnStdOut(byte[] data) {
 		if (this.Session != null) {
-			this.Session.OnStdoutData(RequestId, this, o);
+			this.Session.OnStdoutData(RequestId, this, data);
 		}
 	}
 	public override void OnClose() {
@@ -83,39 +83,39 @@ internal class SessionChannel : ChannelState {
 		CollectionHelper.b(bch);
 		base.f();
 	}
-	public override void OnData(SftpPacket o) {
-		byte[] s = o.GetData();
-		this.OnStdOut(s);
+	public override void OnData(SftpPacket packet) {
+		byte[] data = packet.GetData();
+		this.OnStdOut(data);
 	}
-	public override void OnExtendedData(SftpPacket o) {
-		int s = o.E();
+	public override void OnExtendedData(SftpPacket packet) {
+		int dataType = packet.E();
 		// Extended data type 1 is stderr; any other type is reported as error 304 and its payload
 		// dropped.
-		if (s == 1) {
-			byte[] ab = o.GetData();
-			this.OnStdErr(ab);
+		if (dataType == 1) {
+			byte[] data = packet.GetData();
+			this.OnStdErr(data);
 		}
 		else {
-			this.Session.RaiseError(RequestId, 304, "Unexpected channel extended data type: " + s + ".");
+			this.Session.RaiseError(RequestId, 304, "Unexpected channel extended data type: " + dataType + ".");
 		}
 	}
-	public override void OnRequest(string o, SftpPacket s, bool[] ab) {
-		if (o.Equals("exit-status") == true) {
-			this.exitStatus = s.E();
+	public override void OnRequest(string request, SftpPacket packet, bool[] reply) {
+		if (request.Equals("exit-status") == true) {
+			this.exitStatus = packet.E();
 		}
-		else if (o.Equals("exit-signal") == true) {
+		else if (request.Equals("exit-signal") == true) {
 			// Fields are read in wire order around the message, so skipping these reads would
 			// misplace the message text.
-			s.l();
-			s.A();
-			exitSignalMessage = s.At("UTF-8");
-			s.l();
+			packet.l();
+			packet.A();
+			exitSignalMessage = packet.At("UTF-8");
+			packet.l();
 		}
-		else if (this.Session != null && this.Session.Pg() == true && o.Equals("keepalive@openssh.com") == true) {
-			ab[0] = false;
+		else if (this.Session != null && this.Session.Pg() == true && request.Equals("keepalive@openssh.com") == true) {
+			reply[0] = false;
 			return;
 		}
-		ab[0] = true;
+		reply[0] = true;
 	}
 }
 
