@@ -19,47 +19,47 @@ internal sealed class PtyShellChannel : SessionChannel {
 	private string expectText = "";
 	private ByteQueue buffer = new ByteQueue();
 	private AnsiStripFilter filter = null;
-	public PtyShellChannel(string s) : base(s) {
+	public PtyShellChannel(string id) : base(id) {
 	}
-	public void SetWantPty(bool s) {
-		wantPty = s;
+	public void SetWantPty(bool value) {
+		wantPty = value;
 	}
-	public void SetEcho(bool s) {
-		echo = s;
+	public void SetEcho(bool value) {
+		echo = value;
 	}
-	public void SetColumns(int s) {
-		columns = s;
+	public void SetColumns(int value) {
+		columns = value;
 	}
-	public void SetRows(int s) {
-		rows = s;
+	public void SetRows(int value) {
+		rows = value;
 	}
-	public void SetTerminalModes(byte[] s) {
-		terminalModes = s;
+	public void SetTerminalModes(byte[] value) {
+		terminalModes = value;
 	}
-	public void SetFirstPrompt(byte[] s) {
-		firstPrompt = s;
+	public void SetFirstPrompt(byte[] value) {
+		firstPrompt = value;
 	}
-	public void SetFirstResponse(byte[] s) {
-		firstResponse = s;
+	public void SetFirstResponse(byte[] value) {
+		firstResponse = value;
 	}
-	public void SetSecondPrompt(byte[] s) {
-		secondPrompt = s;
+	public void SetSecondPrompt(byte[] value) {
+		secondPrompt = value;
 	}
 	/// <summary>
 	/// This hides the base SetStdInStream and sets the second prompt's response, not a stdin
 	/// stream.
 	/// </summary>
-	public void SetStdInStream(byte[] s) {
-		secondResponse = s;
+	public void SetStdInStream(byte[] value) {
+		secondResponse = value;
 	}
-	public void SetExpectBytes(byte[] s) {
-		expectBytes = s;
+	public void SetExpectBytes(byte[] value) {
+		expectBytes = value;
 	}
-	public void SetTerminalType(string s) {
-		terminalType = s;
+	public void SetTerminalType(string value) {
+		terminalType = value;
 	}
-	public void SetExpectText(string s) {
-		expectText = s;
+	public void SetExpectText(string value) {
+		expectText = value;
 	}
 	public bool WantPty() {
 		return wantPty;
@@ -103,8 +103,8 @@ internal sealed class PtyShellChannel : SessionChannel {
 	public ByteQueue OutputBuffer() {
 		return buffer;
 	}
-	public void SetFilter(AnsiStripFilter s) {
-		filter = s;
+	public void SetFilter(AnsiStripFilter value) {
+		filter = value;
 	}
 	public AnsiStripFilter Filter() {
 		return filter;
@@ -127,12 +127,12 @@ internal sealed class PtyShellChannel : SessionChannel {
 		buffer.I();
 		base.Reset();
 	}
-	public override void Open(FileTransferSession s) {
-		base.Open(s);
+	public override void Open(FileTransferSession session) {
+		base.Open(session);
 		if (wantPty == true) {
-			s.M(this, terminalType, columns, rows, echo, StringUtil.OK(terminalModes));
+			session.M(this, terminalType, columns, rows, echo, StringUtil.OK(terminalModes));
 		}
-		s.SendChannelRequest(this, "shell", null);
+		session.SendChannelRequest(this, "shell", null);
 		// With an expectation set, Open blocks pumping the connection until OnStdOut marks the
 		// channel closed on a match; the flag is then cleared so the channel counts as open again.
 		if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
@@ -144,31 +144,31 @@ internal sealed class PtyShellChannel : SessionChannel {
 		OutputBuffer().I();
 		base.Step = 0;
 	}
-	public override void CopyFrom(ChannelState s) {
-		wantPty = ((PtyShellChannel)s).wantPty;
-		echo = ((PtyShellChannel)s).echo;
-		columns = ((PtyShellChannel)s).columns;
-		rows = ((PtyShellChannel)s).rows;
-		terminalModes = ((PtyShellChannel)s).terminalModes;
-		firstPrompt = ((PtyShellChannel)s).firstPrompt;
-		firstResponse = ((PtyShellChannel)s).firstResponse;
-		secondPrompt = ((PtyShellChannel)s).secondPrompt;
-		secondResponse = ((PtyShellChannel)s).secondResponse;
-		expectBytes = ((PtyShellChannel)s).expectBytes;
-		terminalType = ((PtyShellChannel)s).terminalType;
-		expectText = ((PtyShellChannel)s).expectText;
+	public override void CopyFrom(ChannelState other) {
+		wantPty = ((PtyShellChannel)other).wantPty;
+		echo = ((PtyShellChannel)other).echo;
+		columns = ((PtyShellChannel)other).columns;
+		rows = ((PtyShellChannel)other).rows;
+		terminalModes = ((PtyShellChannel)other).terminalModes;
+		firstPrompt = ((PtyShellChannel)other).firstPrompt;
+		firstResponse = ((PtyShellChannel)other).firstResponse;
+		secondPrompt = ((PtyShellChannel)other).secondPrompt;
+		secondResponse = ((PtyShellChannel)other).secondResponse;
+		expectBytes = ((PtyShellChannel)other).expectBytes;
+		terminalType = ((PtyShellChannel)other).terminalType;
+		expectText = ((PtyShellChannel)other).expectText;
 		// Buffer and filter are shared by reference, not copied.
-		buffer = ((PtyShellChannel)s).buffer;
-		filter = ((PtyShellChannel)s).filter;
-		base.CopyFrom(s);
+		buffer = ((PtyShellChannel)other).buffer;
+		filter = ((PtyShellChannel)other).filter;
+		base.CopyFrom(other);
 	}
 	public override void OnIdle() {
 		if (base.Asynchronous) Drive();
 	}
 	public string Drive() {
-		byte[] s;
-		int ac;
-		string ah;
+		byte[] data;
+		int code;
+		string description;
 		do {
 			try {
 				switch (base.Step) {
@@ -179,8 +179,8 @@ internal sealed class PtyShellChannel : SessionChannel {
 						break;
 					}
 					if (base.Asynchronous) base.RequestId = base.Session.NextRequestId();
-					s = StringUtil.OT(GetText());
-					I(s, 0, s.Length);
+					data = StringUtil.OT(GetText());
+					I(data, 0, data.Length);
 					base.Step = 2;
 					break;
 				case 2:
@@ -201,9 +201,9 @@ internal sealed class PtyShellChannel : SessionChannel {
 					break;
 				}
 			}
-			catch (System.Exception ab) {
-				if (ab is SessionException) LastError = (SessionException)ab;
-				else LastError = new SessionException(ab);
+			catch (System.Exception ex) {
+				if (ex is SessionException) LastError = (SessionException)ex;
+				else LastError = new SessionException(ex);
 				base.Session.RaiseError(base.RequestId, LastError.GetCode(), LastError.GetDescription());
 				base.Step = 3;
 			}
@@ -211,9 +211,9 @@ internal sealed class PtyShellChannel : SessionChannel {
 				if (base.Asynchronous) {
 					// base.ExitStatus is called explicitly because this class's ExitStatus returns
 					// rows.
-					ac = (LastError != null) ? LastError.GetCode() : 0;
-					ah = (LastError != null) ? LastError.GetDescription() : "";
-					base.Session.OnExecuteComplete(base.RequestId, ac, ah, base.ExitStatus());
+					code = (LastError != null) ? LastError.GetCode() : 0;
+					description = (LastError != null) ? LastError.GetDescription() : "";
+					base.Session.OnExecuteComplete(base.RequestId, code, description, base.ExitStatus());
 					SetText("");
 				}
 				base.Step = 0;
@@ -225,16 +225,16 @@ internal sealed class PtyShellChannel : SessionChannel {
 		if (!base.Asynchronous && LastError != null) throw LastError;
 		return base.RequestId;
 	}
-	public override void OnStdErr(byte[] s) {
+	public override void OnStdErr(byte[] data) {
 		if (base.Session != null) {
-			base.Session.OnStderrData(base.RequestId, this, s);
+			base.Session.OnStderrData(base.RequestId, this, data);
 		}
 	}
-	public override void OnStdOut(byte[] s) {
-		base.OnStdOut(s);
+	public override void OnStdOut(byte[] data) {
+		base.OnStdOut(data);
 		// Without an expectation output is passed on but never buffered or matched.
 		if ((expectBytes.Length > 0 || (expectText != null && expectText.Length > 0))) {
-			buffer.R(s);
+			buffer.R(data);
 			// The first prompt is checked before the second, and a prompt match means the
 			// expectation is not checked for this chunk.
 			if (MatchesTail(buffer.V(), firstPrompt)) {
@@ -246,62 +246,62 @@ internal sealed class PtyShellChannel : SessionChannel {
 			else {
 				SetClosed(MatchesTail(buffer.V(), expectBytes) || MatchesPattern(buffer.V(), expectText));
 			}
-			buffer.X(s);
+			buffer.X(data);
 		}
 	}
-	public override void OnData(SftpPacket s) {
-		byte[] ab = s.GetData();
-		if (filter != null) ab = filter.b(ab);
-		this.OnStdOut(ab);
+	public override void OnData(SftpPacket packet) {
+		byte[] data = packet.GetData();
+		if (filter != null) data = filter.b(data);
+		this.OnStdOut(data);
 	}
-	public override void OnExtendedData(SftpPacket s) {
-		int ab = s.E();
-		byte[] ac;
-		if (ab == 1) {
-			ac = s.GetData();
-			if (filter != null) ac = filter.b(ac);
-			this.OnStdErr(ac);
+	public override void OnExtendedData(SftpPacket packet) {
+		int dataType = packet.E();
+		byte[] data;
+		if (dataType == 1) {
+			data = packet.GetData();
+			if (filter != null) data = filter.b(data);
+			this.OnStdErr(data);
 		}
 		else {
-			base.Session.RaiseError(base.RequestId, 304, "Unexpected channel extended data type: " + ab + ".");
+			base.Session.RaiseError(base.RequestId, 304, "Unexpected channel extended data type: " + dataType + ".");
 		}
 	}
-	private byte[] AppendLineTerminator(byte[] s) {
-		string ab;
-		ab = StringUtil.OK(s);
-		if (!ab.EndsWith(LineTerminator())) {
-			ab += LineTerminator();
+	private byte[] AppendLineTerminator(byte[] value) {
+		string text;
+		text = StringUtil.OK(value);
+		if (!text.EndsWith(LineTerminator())) {
+			text += LineTerminator();
 		}
-		return StringUtil.OT(ab);
+		return StringUtil.OT(text);
 	}
-	private bool MatchesTail(byte[] s, byte[] ab) {
-		bool ac;
-		int ah;
-		byte[] al;
+	private bool MatchesTail(byte[] data, byte[] pattern) {
+		bool matched;
+		int length;
+		byte[] trimmed;
 		// An empty pattern never matches, so unset prompts are never answered.
-		if (ab.Length == 0) return false;
+		if (pattern.Length == 0) return false;
 		else {
-			ac = ByteQueue.A(s, ab);
-			if (ac == false) {
-				ah = s.Length;
+			matched = ByteQueue.A(data, pattern);
+			if (matched == false) {
+				length = data.Length;
 				// Trailing spaces (byte 32) are trimmed and the tail is tried again, so "Password:
 				// " still matches the prompt "Password:".
-				while (ah > 0 && s[ah - 1] == 32) {
-					--ah;
+				while (length > 0 && data[length - 1] == 32) {
+					--length;
 				}
-				if (ah > 0 && ah < s.Length) {
-					al = new byte[ah];
-					ArrayHelper.S(s, 0, al, 0, ah);
-					ac = ByteQueue.A(al, ab);
+				if (length > 0 && length < data.Length) {
+					trimmed = new byte[length];
+					ArrayHelper.S(data, 0, trimmed, 0, length);
+					matched = ByteQueue.A(trimmed, pattern);
 				}
 			}
-			return ac;
+			return matched;
 		}
 	}
-	private bool MatchesPattern(byte[] s, string ab) {
-		if ((ab != null && ab.Length > 0)) {
-			PatternMatcher ac = new PatternMatcher(ab, 2);
-			return ac.E(StringUtil.OK(s));
+	private bool MatchesPattern(byte[] data, string pattern) {
+		if ((pattern != null && pattern.Length > 0)) {
+			PatternMatcher matcher = new PatternMatcher(pattern, 2);
+			return matcher.E(StringUtil.OK(data));
 		}
 		else return false;
 	}
