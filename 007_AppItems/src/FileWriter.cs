@@ -4,26 +4,26 @@ namespace App.Items
 
     internal sealed class FileWriter : ContentStream
     {
-        internal FileWriter(string b) : this(b, false)
+        internal FileWriter(string path) : this(path, false)
         {
         }
 
-        internal FileWriter(string b, bool c) : this(b, c, FileShare.None)
+        internal FileWriter(string path, bool append) : this(path, append, FileShare.None)
         {
         }
 
-        internal FileWriter(string b, bool c, FileShare e)
+        internal FileWriter(string path, bool append, FileShare share)
         {
             try
             {
-                // True c appends; false truncates any existing file.
-                E = LocalFile.w(b, c ? FileMode.Append : FileMode.Create, FileAccess.Write, e);
+                // True append appends; false truncates any existing file.
+                E = LocalFile.w(path, append ? FileMode.Append : FileMode.Create, FileAccess.Write, share);
             }
-            catch (System.Exception f)
+            catch (System.Exception ex)
             {
                 // Every failure becomes an IOException, and the original stays as the inner
                 // exception.
-                throw new IOException(f.Message, f);
+                throw new IOException(ex.Message, ex);
             }
         }
     }
