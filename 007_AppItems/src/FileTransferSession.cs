@@ -664,7 +664,7 @@ namespace App.Items
 					return "" + sftpChannel.IsRealTimeUpload();
 				}
 
-				sftpChannel.SetOverwrite(setting.BoolValue());
+				sftpChannel.SetRealTimeUpload(setting.BoolValue());
 			}
 			else if (setting.Is("RealTimeUploadAgeLimit"))
 			{

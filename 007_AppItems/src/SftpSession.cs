@@ -44,7 +44,7 @@ namespace App.Items
 		private bool dispatching = false;
 		private string languageTag = "";
 		private RequestHandler handler = null;
-		private bool overwrite = false;
+		private bool realTimeUpload = false;
 		private bool recursive = false;
 		private bool preserveTimes = false;
 		private bool followLinks = true;
@@ -172,9 +172,9 @@ namespace App.Items
 			localPath = value;
 		}
 
-		public void SetOverwrite(bool value)
+		public void SetRealTimeUpload(bool value)
 		{ 
-			this.overwrite = value;
+			this.realTimeUpload = value;
 		}
 
 
@@ -265,8 +265,8 @@ namespace App.Items
 			return localPath;
 		}
 
-		public bool GetOverwrite(){
-			return this.overwrite;
+		public bool IsRealTimeUpload(){
+			return this.realTimeUpload;
 		}
 
 		public bool IsRecursive(){
@@ -2276,7 +2276,7 @@ namespace App.Items
 					case 5: // write the file a block at a time
 						while (request.PendingCount() < request.MaxRetries)
 						{
-							if (request.Overwrite && request.IdleTimer == null)
+							if (request.RealTimeUpload && request.IdleTimer == null)
 								request.IdleTimer = new IdleTimer().Start(request.Parallelism);
 
 							try 
@@ -2286,7 +2286,7 @@ namespace App.Items
 
 								if (read <= 0)
 								{
-									if (request.Overwrite && request.IdleTimer.Remaining(IdleTimer.Now()) > 0)
+									if (request.RealTimeUpload && request.IdleTimer.Remaining(IdleTimer.Now()) > 0)
 										continue;
 
 									if (request.PendingCount() == 0)
@@ -2326,16 +2326,16 @@ namespace App.Items
 						CheckResponse(response, 101, 0, id, "Write remote file");                
 						request.RemovePendingId(); request.RemoveResponse();
 
-						int percent = ((request.FileSize != 0) && !(request.Overwrite)) ? (int)(((double)request.BytesSent/(double)request.FileSize*100d)) : -1;
+						int percent = ((request.FileSize != 0) && !(request.RealTimeUpload)) ? (int)(((double)request.BytesSent/(double)request.FileSize*100d)) : -1;
 						bool[] stop = new bool[1];
 						base.Owner.OnTransferWithFlags(request.Id, 0, request.LocalPath, request.FileName, request.Path, request.BytesSent, percent, request.Buffer, stop);
 
-						if (request.Overwrite)
+						if (request.RealTimeUpload)
 							request.IdleTimer = new IdleTimer().Start(request.Parallelism);
 
 						if (request.PendingCount() == 0)
 						{
-							if (!stop[0] && ((request.BytesSent != request.FileSize) || request.Overwrite))
+							if (!stop[0] && ((request.BytesSent != request.FileSize) || request.RealTimeUpload))
 							{
 								request.State = 5;
 								goto case 5;
@@ -3359,7 +3359,7 @@ namespace App.Items
 
 		public void FillRequest(SftpRequest request)
 		{
-			request.Overwrite = this.overwrite;
+			request.RealTimeUpload = this.realTimeUpload;
 			request.ValidateNames = validateNames;
 			request.Compression = compression;
 			request.Recursive = recursive;
