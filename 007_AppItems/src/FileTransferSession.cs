@@ -124,7 +124,7 @@ namespace App.Items
 			}
 			if (channelType == 3)
 			{
-				sftpChannel.SetCompression(value);
+				sftpChannel.SetOverwrite(value);
 			}
 		}
 

@@ -223,7 +223,7 @@ internal sealed class SftpClient : SessionBase {
 
   public void SetStatusReporting(bool value) {
     this.overwrite = value;
-    if (session != null) session.SetCompression(value);
+    if (session != null) session.SetOverwrite(value);
   }
 
   public bool IsStatusReporting() {

@@ -11,7 +11,7 @@ namespace App.Items
 		// each request has unique packet id
 		private int lastRequestId = 0;
 		private bool isClient = true;
-		private bool compression = false;
+		private bool overwrite = false;
 		private bool caseSensitive = false;
 		// negotiated sftp version
 		private int negotiatedVersion = 0;
@@ -102,9 +102,9 @@ namespace App.Items
 		/*
 		 * properties
 		 */
-		public void SetCompression(bool value)
+		public void SetOverwrite(bool value)
 		{ 
-			compression = value;
+			overwrite = value;
 		}
 
 
@@ -242,8 +242,8 @@ namespace App.Items
 		}
 
 
-		public bool GetCompression(){
-			return compression;
+		public bool OverwriteEnabled(){
+			return overwrite;
 		}
 		public bool IsCaseSensitive(){
 			return caseSensitive;
@@ -784,7 +784,7 @@ namespace App.Items
 							target = SftpPacketFactory.Combine(request.CaseSensitive, request.Path, request.FileName);
 						}
 
-						SftpPacket packet = SftpPacketFactory.CreateOpen(request.Path, target, request.Type, 0, negotiatedVersion, request.UnixMode, request.Compression, request.CaseSensitive, "\\", Connection().GetEncoding());
+						SftpPacket packet = SftpPacketFactory.CreateOpen(request.Path, target, request.Type, 0, negotiatedVersion, request.UnixMode, request.Overwrite, request.CaseSensitive, "\\", Connection().GetEncoding());
 
 						int id = SendPacket(packet);
 						request.AddPendingId(id);
@@ -1202,7 +1202,7 @@ namespace App.Items
 						goto case 3;
 
 					case 3:
-						SftpPacket packet = SftpPacketFactory.CreateOpen(path, fileName, 14, this.startPosition, negotiatedVersion, unixMode, compression, caseSensitive, "\\", Connection().GetEncoding());
+						SftpPacket packet = SftpPacketFactory.CreateOpen(path, fileName, 14, this.startPosition, negotiatedVersion, unixMode, overwrite, caseSensitive, "\\", Connection().GetEncoding());
 
 						int id = SendPacket(packet);
 						request.AddPendingId(id);
@@ -1841,7 +1841,7 @@ namespace App.Items
 							{
 								localFile = new LocalFile(request.LocalPath);
 
-								if (request.Compression == false && localFile.Exists() && request.StartPosition == 0)
+								if (request.Overwrite == false && localFile.Exists() && request.StartPosition == 0)
 								{
 									string message = "Cannot download file: LocalFile exists and Overwrite is set to false.";
 									throw new SessionException(1108, message);
@@ -1854,7 +1854,7 @@ namespace App.Items
 
 								try 
 								{
-									request.InputStream = new LocalFileStream(request.LocalPath, !request.Compression || request.StartPosition > 0);
+									request.InputStream = new LocalFileStream(request.LocalPath, !request.Overwrite || request.StartPosition > 0);
 								} catch (System.IO.IOException e)
 								{
 									string message = "Cannot create file: " + SessionException.Describe(e);
@@ -1919,7 +1919,7 @@ namespace App.Items
 						request.State = 3;
 						goto case 3;
 					case 3: // open file
-						packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, 3, request.StartPosition, negotiatedVersion, request.UnixMode, request.Compression, request.CaseSensitive, "\\", Connection().GetEncoding());
+						packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, 3, request.StartPosition, negotiatedVersion, request.UnixMode, request.Overwrite, request.CaseSensitive, "\\", Connection().GetEncoding());
 
 						id = SendPacket(packet);
 						request.AddPendingId(id);
@@ -2246,7 +2246,7 @@ namespace App.Items
 						goto case 3;
 					case 3: // open remote file
 						packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, request.Type, request.StartPosition, negotiatedVersion,
-							request.UnixMode, request.Compression, request.CaseSensitive, "\\", Connection().GetEncoding());
+							request.UnixMode, request.Overwrite, request.CaseSensitive, "\\", Connection().GetEncoding());
 
 						id = SendPacket(packet);
 						request.AddPendingId(id);
@@ -2784,7 +2784,7 @@ namespace App.Items
 					goto case 3;
 
 				case 1: // open the remote file
-					packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, request.Type, request.Offset, negotiatedVersion, unixMode, compression, caseSensitive, "\\", Connection().GetEncoding());
+					packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, request.Type, request.Offset, negotiatedVersion, unixMode, overwrite, caseSensitive, "\\", Connection().GetEncoding());
 
 					id = SendPacket(packet);
 					request.AddPendingId(id);
@@ -2901,7 +2901,7 @@ namespace App.Items
 
 				case 1:
 					// Open
-					packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, request.Type, request.Offset, negotiatedVersion, unixMode, compression, caseSensitive, "\\", Connection().GetEncoding());
+					packet = SftpPacketFactory.CreateOpen(request.Path, request.FileName, request.Type, request.Offset, negotiatedVersion, unixMode, overwrite, caseSensitive, "\\", Connection().GetEncoding());
 
 					id = SendPacket(packet);
 					request.AddPendingId(id);
@@ -3361,7 +3361,7 @@ namespace App.Items
 		{
 			request.RealTimeUpload = this.realTimeUpload;
 			request.ValidateNames = validateNames;
-			request.Compression = compression;
+			request.Overwrite = overwrite;
 			request.Recursive = recursive;
 			request.CaseSensitive = caseSensitive;
 			request.PreserveTimes = this.preserveTimes;
