@@ -670,9 +670,9 @@ namespace App.Items
 			{
 				if (setting.IsGet())
 				{
-					return "" + sftpChannel.GetParallelism();
+					return "" + sftpChannel.GetRealTimeUploadAgeLimit();
 				}
-				sftpChannel.SetParallelism(setting.IntValue());
+				sftpChannel.SetRealTimeUploadAgeLimit(setting.IntValue());
 			}
 			else if (setting.Is("IgnoreEntries"))
 			{

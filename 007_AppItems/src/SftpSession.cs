@@ -50,7 +50,7 @@ namespace App.Items
 		private bool followLinks = true;
 		private bool validateNames = true;
 		private int canonicalizeMode = 1;
-		private int parallelism = 1;
+		private int realTimeUploadAgeLimit = 1;
 		private int maxRetries = 8;
 		//  offset to start the transfer at
 		private long startPosition = 0;
@@ -236,9 +236,9 @@ namespace App.Items
 		}
 
 
-		public void SetParallelism(int value)
+		public void SetRealTimeUploadAgeLimit(int value)
 		{ 
-			parallelism = value;
+			realTimeUploadAgeLimit = value;
 		}
 
 
@@ -321,9 +321,9 @@ namespace App.Items
 			return byteLimit;
 		}
 
-		public int GetParallelism()
+		public int GetRealTimeUploadAgeLimit()
 		{ 
-			return parallelism;
+			return realTimeUploadAgeLimit;
 		}
 
 		public int GetBufferLength()
@@ -2277,7 +2277,7 @@ namespace App.Items
 						while (request.PendingCount() < request.MaxRetries)
 						{
 							if (request.RealTimeUpload && request.IdleTimer == null)
-								request.IdleTimer = new IdleTimer().Start(request.Parallelism);
+								request.IdleTimer = new IdleTimer().Start(request.RealTimeUploadAgeLimit);
 
 							try 
 							{
@@ -2331,7 +2331,7 @@ namespace App.Items
 						base.Owner.OnTransferWithFlags(request.Id, 0, request.LocalPath, request.FileName, request.Path, request.BytesSent, percent, request.Buffer, stop);
 
 						if (request.RealTimeUpload)
-							request.IdleTimer = new IdleTimer().Start(request.Parallelism);
+							request.IdleTimer = new IdleTimer().Start(request.RealTimeUploadAgeLimit);
 
 						if (request.PendingCount() == 0)
 						{
@@ -3368,7 +3368,7 @@ namespace App.Items
 			request.MaxVersion = maxVersion;
 			request.BufferLength = bufferLength;
 			request.MaxRetries = maxRetries;
-			request.Parallelism = parallelism;
+			request.RealTimeUploadAgeLimit = realTimeUploadAgeLimit;
 			request.UnixMode = unixMode;
 			request.ByteLimit = byteLimit;
 			request.GroupName = groupName;
