@@ -583,14 +583,14 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Does the type define a constant string with the0 given value
         /// </summary>
-        /// <param name="T">Type to search for a string constant</param>
+        /// <param name="type">Type to search for a string constant</param>
         /// <param name="s">String to search for as a value</param>
         /// <returns>True if the type defines the given string constant</returns>
-        private static bool SearchClassForStringProperty(System.Type T, string s)
+        private static bool SearchClassForStringProperty(System.Type type, string s)
         {
             // GetFields with no arguments returns only public fields, both static and instance.
             // Searching stops at the first field whose value matches.
-            foreach (System.Reflection.FieldInfo fi in T.GetFields())
+            foreach (System.Reflection.FieldInfo fi in type.GetFields())
             {
                 // The cast assumes every public field on the searched type is a string, since a
                 // non-string field would throw InvalidCastException. The search is by value,
