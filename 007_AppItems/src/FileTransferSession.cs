@@ -362,7 +362,7 @@ namespace App.Items
 					return StringUtil.Encode(shellChannel.SecondResponse());
 				}
 
-				shellChannel.SetStdInStream(StringUtil.Decode(setting.Value()));
+				shellChannel.SetSecondResponse(StringUtil.Decode(setting.Value()));
 			}
 			else if (setting.Is("UpdateTerminalSize") && setting.IsGet())
 			{

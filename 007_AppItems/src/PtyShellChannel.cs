@@ -45,11 +45,7 @@ internal sealed class PtyShellChannel : SessionChannel {
 	public void SetSecondPrompt(byte[] value) {
 		secondPrompt = value;
 	}
-	/// <summary>
-	/// This hides the base SetStdInStream and sets the second prompt's response, not a stdin
-	/// stream.
-	/// </summary>
-	public void SetStdInStream(byte[] value) {
+	public void SetSecondResponse(byte[] value) {
 		secondResponse = value;
 	}
 	public void SetExpectBytes(byte[] value) {
