@@ -717,15 +717,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                                             if (address.Attributes["offset"].Value == "0")
                                             {
                                                 PIDChannelValue module;
-                                                try
-                                                {
-                                                    module = (PIDChannelValue)System.Enum.Parse(typeof(PIDChannelValue), address.FirstChild.Value);
-                                                }
-                                                catch (System.ArgumentException)
-                                                {
-                                                    break;
-                                                }
-                                                catch (System.OverflowException)
+                                                if (!System.Enum.TryParse(address.FirstChild.Value, out module))
                                                 {
                                                     break;
                                                 }

@@ -1074,15 +1074,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                     {
                       // A file whose address 0, offset 0 value names no PIDChannelValue is skipped.
                       PIDChannelValue pidType;
-                      try
-                      {
-                        pidType = (PIDChannelValue)Enum.Parse(typeof(PIDChannelValue), data.FirstChild.Value);
-                      }
-                      catch (ArgumentException)
-                      {
-                        break;
-                      }
-                      catch (OverflowException)
+                      if (!Enum.TryParse(data.FirstChild.Value, out pidType))
                       {
                         break;
                       }
