@@ -297,11 +297,14 @@ namespace Agilent.Analytical.FirmwareUpdate
                     {
                         // An empty strToFind ends the loop at once and returns "". There is no
                         // tick limit after the first byte: a missing match ends only when the 10 s
-                        // socket timeout throws, giving "False".
+                        // socket timeout throws or the instrument closes the connection, giving
+                        // "False".
                         while (data.Contains(strToFind) == false)
                         {
                             // Returned when instrument starts sending data.
-                            data = data + (char)reader.Read();
+                            int next = reader.Read();
+                            if (next < 0) throw new EndOfStreamException();
+                            data = data + (char)next;
                             System.Windows.Forms.Application.DoEvents();
                         }
                         // Trim off the \r\n so it's just the response the client expected.
@@ -452,7 +455,9 @@ namespace Agilent.Analytical.FirmwareUpdate
                         // DiscardBufferedData below.
                         while (returnValue.Contains("\n") == false && returnValue.Contains("\r") == false)
                         {
-                            returnValue = returnValue + (char)reader.Read();
+                            int next = reader.Read();
+                            if (next < 0) throw new EndOfStreamException();
+                            returnValue = returnValue + (char)next;
                             System.Windows.Forms.Application.DoEvents();
                         }
                         returnValue = returnValue.TrimEnd('\n');
@@ -968,13 +973,14 @@ namespace Agilent.Analytical.FirmwareUpdate
         /// <param name="device">Intended device on the instrument.</param>
         /// <param name="data">Data to send.</param>
         /// <param name="wantReturnValue">True if the caller expects a response from the instrument.</param>
+        /// <param name="retried">True when this is the one retry after the port denied access.</param>
         /// <returns>
         /// True if the command was sent successfully or the response if expected.
         /// Non zero length string if successful and the caller expects a return value.
         /// string.Empty if an error occurred, or caller requested a wantReturnValue
         /// response and the device sent zero length data.
         /// </returns>
-        public string SendToDevice(int device, string data, bool wantReturnValue, bool asynch)
+        public string SendToDevice(int device, string data, bool wantReturnValue, bool asynch, bool retried = false)
         {
             // Devices other than 1 to 3 are sent unprefixed, including unknown numbers. Failures
             // come back as descriptive text rather than Resource.TimedOut, so any result other
@@ -1005,7 +1011,7 @@ namespace Agilent.Analytical.FirmwareUpdate
                 totalTime = System.DateTime.Now.Ticks;
 
                 // wait until serial port buffer is cleared.
-                while (m_connection.IsOpen && m_connection.BytesToWrite > 0)
+                while (m_connection.IsOpen && m_connection.BytesToWrite > 0 && timedOut == false)
                 {
                     timedOut = (System.DateTime.Now.Ticks - totalTime) > BASETIMEFACTOR;
                     System.Windows.Forms.Application.DoEvents();
@@ -1057,10 +1063,11 @@ namespace Agilent.Analytical.FirmwareUpdate
                     return "True";
                 }
             }
-            catch (UnauthorizedAccessException)
+            catch (UnauthorizedAccessException) when (!retried)
             {
-                // Port is in use right now, try again.
-                return SendToDevice(device, data, wantReturnValue, asynch);
+                // Port is in use right now, try again once. The data already carries its device
+                // prefix, so it goes as device 0; a second denial gives "False".
+                return SendToDevice(0, data, wantReturnValue, asynch, true);
             }
             catch
             {

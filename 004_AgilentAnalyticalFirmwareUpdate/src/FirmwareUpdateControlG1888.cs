@@ -150,6 +150,13 @@ namespace Agilent.Analytical.FirmwareUpdate
                 FirmwareReleaseG1888 release = uParam.FirmwareRelease;
                 if (release != null)
                 {
+                    // The release stays the same across updates on one connection, so the handlers
+                    // of an earlier update are removed before they are added again.
+                    release.ProgressChanged -= m_firmware_ProgressChanged;
+                    release.StatusChanged   -= m_firmware_StatusChanged;
+                    release.UpdateCompleted -= m_firmware_UpdateCompleted;
+                    release.SaveG1888Calibration -= firmware_SaveG1888Calibration;
+                    release.FlipG1888FirmwareUpdateRecoverySwitch -= m_firmware_FlipG1888FirmwareUpdateRecoverySwitch;
                     release.ProgressChanged += m_firmware_ProgressChanged;
                     release.StatusChanged   += m_firmware_StatusChanged;
                     release.UpdateCompleted += m_firmware_UpdateCompleted;
@@ -577,11 +584,18 @@ namespace Agilent.Analytical.FirmwareUpdate
         private delegate void StatusChangedOnUIThread(object Sender, StatusEventArgs e);
         private void m_firmware_StatusChanged(object Sender, StatusEventArgs e)
         {
-            foreach (FirmwareComponentItem item in FirmwareUpdateComponents)
+            if (this.InvokeRequired)
             {
-                if (item != null && item.InProgress)
+                this.Invoke(new StatusChangedOnUIThread(m_firmware_StatusChanged), new object[] { Sender, e });
+            }
+            else
+            {
+                foreach (FirmwareComponentItem item in FirmwareUpdateComponents)
                 {
-                    item.SetStatus(e.Status);
+                    if (item != null && item.InProgress)
+                    {
+                        item.SetStatus(e.Status);
+                    }
                 }
             }
         }

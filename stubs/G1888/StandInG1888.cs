@@ -64,6 +64,9 @@ namespace G1888
 
         public int Reboots { get; private set; }
 
+        /// <summary>When set, the sampler closes the connection after its reply, before the reply's line ending.</summary>
+        public bool HangsUpMidReply { get; set; }
+
         public string[] Commands { get { lock (sync) return commands.ToArray(); } }
 
         public void Start()
@@ -153,9 +156,13 @@ namespace G1888
                 {
                     continue;
                 }
-                byte[] bytes = Encoding.ASCII.GetBytes(Answer(command) + "\r\n");
+                byte[] bytes = Encoding.ASCII.GetBytes(Answer(command) + (HangsUpMidReply ? string.Empty : "\r\n"));
                 stream.Write(bytes, 0, bytes.Length);
                 stream.Flush();
+                if (HangsUpMidReply)
+                {
+                    return;
+                }
                 if (restarting)
                 {
                     restarting = false;

@@ -65,6 +65,7 @@ namespace Headspace.Tests
         {
             screen.File = firmware;
             screen.Click(Item(screen), "btnUpdate");
+            screen.WaitFor(() => !screen.Find<Button>("btnDisconnect").Enabled, 30, "the update started");
             screen.WaitFor(() => Status(screen) == Screen.Text.GetString("FirmwareUpdateCompleted") && Item(screen)?.CurrentVersion == "A.02.00"
                 && screen.Find<Button>("btnDisconnect").Enabled, 120, "update, reboot, reconnection and the screen unlocked");
         }
@@ -79,6 +80,17 @@ namespace Headspace.Tests
                 screen.WaitFor(() => Item(screen) == null, 10, "the disconnection");
             }
             Assert.Equal(new[] { "hsid" }, sampler.Commands);
+        }
+
+        [Fact]
+        public void ASamplerThatHangsUpBeforeTheEndOfItsReplyIsNotConnected()
+        {
+            sampler.HangsUpMidReply = true;
+            using (Screen screen = ConnectOverTcp())
+            {
+                screen.WaitFor(() => Status(screen) == Screen.Text.GetString("NotConnectedToInstrument"), 30, "the failed connection");
+                Assert.Null(Item(screen));
+            }
         }
 
         [Fact]
@@ -150,10 +162,12 @@ namespace Headspace.Tests
                 Assert.Empty(sampler.Commands);
 
                 UpdateAndWait(screen);
+                // A second update after the reconnection asks for the switch once each way again.
+                UpdateAndWait(screen);
             }
-            Assert.Equal(new[] { true, false }, prompts);
+            Assert.Equal(new[] { true, false, true, false }, prompts);
             Assert.False(sampler.RecoveryMode);
-            Assert.Equal(1, sampler.Reboots);
+            Assert.Equal(2, sampler.Reboots);
         }
 
         [Fact]

@@ -11,8 +11,8 @@ using Agilent.Analytical.FirmwareUpdate.Start;
 namespace Headspace.Tests
 {
     /// <summary>
-    /// A screen in the start's window (Screens.CreateForm), run on a UI thread of its own, and the user in front of
-    /// it: every dialog the screen opens is handed to Answer on the UI thread. The default user accepts the licence,
+    /// A screen in the start's window (Screens.CreateForm), run on the test run's one UI thread, and the user in front
+    /// of it: every dialog the screen opens is handed to Answer on the UI thread. The default user accepts the licence,
     /// picks File in the file dialog and clicks a message box's button whose text is MessageAnswer.
     /// </summary>
     internal sealed class Screen : IDisposable
@@ -20,20 +20,40 @@ namespace Headspace.Tests
         /// <summary>The texts of 004's resources, as the screens show them.</summary>
         public static readonly ResourceManager Text = new ResourceManager(typeof(FirmwareRelease).Assembly.GetName().Name + ".Resource", typeof(FirmwareRelease).Assembly);
 
+        /// <summary>
+        /// The one UI thread of the test run, as the program has one. Mono's WindowsFormsSynchronizationContext posts
+        /// through a single control made on the first UI thread, so with a thread per screen a BackgroundWorker's
+        /// completion would be lost once the first screen's thread had ended, and the worker would stay busy.
+        /// </summary>
+        private static readonly Lazy<Control> UiThread = new Lazy<Control>(() =>
+        {
+            Control marshal = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                marshal = new Control();
+                IntPtr handle = marshal.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            return marshal;
+        });
+
         private readonly System.Threading.Timer user;
 
         public Screen(string name)
         {
             var shown = new ManualResetEventSlim();
-            var thread = new Thread(() =>
+            UiThread.Value.BeginInvoke((Action)(() =>
             {
                 Window = Screens.CreateForm(name);
                 Window.Shown += (s, e) => shown.Set();
-                Application.Run(Window);
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
+                Window.Show();
+            }));
             Assert(shown.Wait(30000), name + " shown");
             Answer = AnswerAsUser;
             user = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
