@@ -1126,13 +1126,13 @@ namespace Agilent.Analytical.FirmwareUpdate
 
         private bool IsAddressWithinRange(int addressValue, PIDModuleChannels channels)
         {
-            // Channel-specific addresses: 40 to 44 and 55 to 59 need channel 1, 45 to 48 and 60 to
+            // Channel-specific addresses: 40 to 44 and 55 to 59 need channel 1, 45 to 49 and 60 to
             // 64 need channel 2, and 50 to 54 and 65 to 69 need channel 3. The enum ranges and the
             // software version and arm addresses are allowed whatever the channels, so a row with
             // None still accepts them.
             if ((addressValue >= 40 && addressValue <= 44 && (channels & PIDModuleChannels.One) == PIDModuleChannels.One) ||
                 (addressValue >= 55 && addressValue <= 59 && (channels & PIDModuleChannels.One) == PIDModuleChannels.One) ||
-                (addressValue >= 45 && addressValue <= 48 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
+                (addressValue >= 45 && addressValue <= 49 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
                 (addressValue >= 60 && addressValue <= 64 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
                 (addressValue >= 50 && addressValue <= 54 && (channels & PIDModuleChannels.Three) == PIDModuleChannels.Three) ||
                 (addressValue >= 65 && addressValue <= 69 && (channels & PIDModuleChannels.Three) == PIDModuleChannels.Three) ||

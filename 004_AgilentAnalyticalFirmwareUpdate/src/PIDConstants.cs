@@ -157,12 +157,12 @@ namespace Agilent.Analytical.FirmwareUpdate
     /// <returns></returns>
     private bool IsAddressWithinRange(int addressValue, PIDModuleChannels channels)
     {
-      // Addresses 40-44 and 55-59 belong to channel One, 45-48 and 60-64 to Two, 50-54 and 65-69
+      // Addresses 40-44 and 55-59 belong to channel One, 45-49 and 60-64 to Two, 50-54 and 65-69
       // to Three. 10, 11, 115-119 and 158-167 are written for every channel set. Example: address
-      // 46 is sent for One|Two but skipped for Three, and address 49 is never sent.
+      // 46 is sent for One|Two but skipped for Three.
       return (addressValue >= 40 && addressValue <= 44 && (channels & PIDModuleChannels.One) == PIDModuleChannels.One) ||
              (addressValue >= 55 && addressValue <= 59 && (channels & PIDModuleChannels.One) == PIDModuleChannels.One) ||
-             (addressValue >= 45 && addressValue <= 48 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
+             (addressValue >= 45 && addressValue <= 49 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
              (addressValue >= 60 && addressValue <= 64 && (channels & PIDModuleChannels.Two) == PIDModuleChannels.Two) ||
              (addressValue >= 50 && addressValue <= 54 && (channels & PIDModuleChannels.Three) == PIDModuleChannels.Three) ||
              (addressValue >= 65 && addressValue <= 69 && (channels & PIDModuleChannels.Three) == PIDModuleChannels.Three) ||

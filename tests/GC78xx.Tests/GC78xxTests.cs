@@ -227,7 +227,7 @@ namespace GC78xx.Tests
                 ScreenHost.Wait(() => gc.Registers.ContainsKey("2 40"), 30, "the constants");
                 Assert.Equal("new tag", gc.Registers["2 105"]);
                 Assert.Equal("(int) 5 (double) 1.5", gc.Registers["2 40"]);
-                Assert.False(gc.Registers.ContainsKey("2 49"));
+                Assert.Equal("(int) 7", gc.Registers["2 49"]);
                 GetCPFLabelResponse label = gc.Service.GetCPFLabel(new GetCPFLabelRequest());
                 Assert.Equal("Front FID", label.Value);
 
