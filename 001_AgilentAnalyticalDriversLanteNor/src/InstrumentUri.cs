@@ -597,6 +597,7 @@ namespace Agilent.Analytical.Drivers.LanteNor {
 			)
 			: base( scheme, host, port )
 		{
+			this.m_domain="Vial";
 			m_bHasID = true;
 			m_nID = vialID;
 		}

@@ -28,6 +28,7 @@ namespace LanteNor.Tests
             Assert.Throws<InstrumentUriFormatException>(() => new StorageUri("http://127.0.0.1/NOSUCH#1"));
 
             Assert.Equal(12, new VialUri("127.0.0.1/Vial", 12).Location);
+            Assert.Equal("http://127.0.0.1:9110/Vial#12", new VialUri("http", "127.0.0.1", 9110, 12).Uri.ToString());
             VialLocationUri oven = new VialLocationUri("http://127.0.0.1:9110/OVEN#3");
             Assert.Equal(VialLocationDomainSelector.OVEN, oven.Domain.Value);
             Assert.Equal(3, oven.Location);
