@@ -1520,7 +1520,7 @@ namespace App.Items
 			base.CancelPendingOperations(force);
 		}
 
-		protected internal override void OnChannelCreated(Channel channel)
+		protected internal override void OnChannelClosed(Channel channel)
 		{
 			if (channel is ScpCommand)
 				CollectionHelper.Put(GetChannelMap(), channel.Id(), channel);

@@ -302,7 +302,7 @@ internal sealed class SftpClient : SessionBase {
   }
 
   public void Download() {
-    ExecuteAction(/* Upload */ 5);
+    ExecuteAction(/* Download */ 3);
   }
 
   public void OpenRemoteFile(string path) {
@@ -316,7 +316,7 @@ internal sealed class SftpClient : SessionBase {
   }
 
   public void UploadFile() {
-    ExecuteAction(/* Download */ 3);
+    ExecuteAction(/* Upload */ 5);
   }
 
   // Stops the current operation. 
@@ -361,7 +361,7 @@ internal sealed class SftpClient : SessionBase {
     this.uploadStream = stream;
   }
 
-  public void ReadDirectory() {
+  public void UpdateFileAttributes() {
     BeginAction(/* Set file attributes */ 12);
   }
 
@@ -957,7 +957,7 @@ internal sealed class SftpClient : SessionBase {
           if (path == null || path.Length == 0) {
             path = ".";
           }
-          if (remotePath != null && remotePath.Length > 0) {
+          if (remotePath != null && remotePath.Length > 0 && !path.StartsWith(SftpPacketFactory.GetRootPrefix(allowBackslashInName, ComponentBase.PathDelimiter))) {
             path = SftpPacketFactory.CombinePath(allowBackslashInName, remotePath, path);
           }
           if (IsConnected() && canonicalizeRemotePath) {
@@ -1127,7 +1127,7 @@ internal sealed class SftpClient : SessionBase {
     }
 
     request = SftpPacketFactory.Create(200);
-    request.WriteText("space-avaliable");
+    request.WriteText("space-available");
     request.WriteText(remotePath);
     reply = new SftpPacket();
     try {
@@ -2120,7 +2120,6 @@ internal sealed class SftpClient : SessionBase {
     byte[] buffer;
     buffer = new byte[this.maxFileData];
     byte[] converted = null;
-    SessionException failure = null;
     System.Threading.Monitor.Enter(syncRoot);
     try {
       try {
@@ -2183,6 +2182,7 @@ internal sealed class SftpClient : SessionBase {
 
           int index;
           for (index = 0; index < transfers.GetCount(); index++) {
+            SessionException failure = null;
             if (!this.IsConnected()) {
               message = "Connection closed unexpectedly.";
               throw new SessionException(32000, message);
@@ -2254,7 +2254,7 @@ internal sealed class SftpClient : SessionBase {
                     continue;
                   }
 
-                  if (item.Pipeline.GetOutstandingCount() == 0) item.Pipeline.SetStage(6);
+                  if (item.Pipeline.GetOutstandingCount() == 0) item.Pipeline.SetStage(this.preserveFileTime && !this.interrupted ? 8 : 6);
                 } else {
                   request = SftpPacketFactory.Create(/* FXP_WRITE */ 6);
                   request.WriteBlock(item.GetHandle());
@@ -2376,17 +2376,13 @@ internal sealed class SftpClient : SessionBase {
                   reply = ReceivePacket(/* FXP_DATA */ 103, 1, oldestId, "Close file handle");
                   item.Pipeline.RemoveRequest(oldestId);
                   if (LoggerHost.GetPacketType(reply) == 101 && item.Pipeline.GetOutstandingCount() == 0) {
-                    if (this.preserveFileTime && !this.interrupted) {
-                      item.Pipeline.SetStage(8);
-                    } else {
-                      item.Pipeline.SetStage(10);
-                    }
+                    item.Pipeline.SetStage(10);
                   }
                 } else if (item.Pipeline.GetStage() == 9) {
                   reply = ReceivePacket(/* FXP_STATUS */ 101, 0, oldestId, "Set file properties");
                   item.Pipeline.RemoveRequest(oldestId);
                   if (LoggerHost.GetPacketType(reply) == 101 && item.Pipeline.GetOutstandingCount() == 0) {
-                    item.Pipeline.SetStage(10);
+                    item.Pipeline.SetStage(6);
                   }
                 }
               }
@@ -2651,6 +2647,14 @@ internal sealed class SftpClient : SessionBase {
                 }
                 writeIds = null;
 
+                if (setTimes != null && failure == null) {
+                  try {
+                    SendRequest(setTimes, /* FXP_STATUS */ 101, 0, "Set file properties");
+                  } catch (Exception timesError) {
+                    OnError(1100, "Failed to set remote file times. (" + SessionException.Describe(timesError) + ")");
+                  }
+                }
+
                 CloseRemoteFile(item.GetHandle());
               } catch (SessionException closeError) {
                 failure = closeError;
@@ -2664,13 +2668,6 @@ internal sealed class SftpClient : SessionBase {
                 RaiseError(failure.GetCode(), failure.GetMessageText(), item.GetLocalPath(), item.GetRemotePath());
               }
             } else if (done) {
-              if (setTimes != null) {
-                try {
-                  SendRequest(setTimes, /* FXP_STATUS */ 101, 0, "Set file properties");
-                } catch (Exception timesError) {
-                  OnError(1100, "Failed to set remote file times. (" + SessionException.Describe(timesError) + ")");
-                }
-              }
               RaiseEndTransfer(0, item.GetLocalPath(), item.GetRemotePath());
             }
           } // file uploads loop

@@ -2711,7 +2711,7 @@ namespace App.Items
 			int id = packet.ReadInt32();
 			string handle = packet.ReadString();
 			long offset = packet.ReadInt64();
-			int length = packet.ReadInt32();
+			int length = (int)System.Math.Min(packet.ReadInt32() & 4294967295L, bufferLength);
 
 			int[] error;
 
